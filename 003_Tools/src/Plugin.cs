@@ -1,0 +1,46 @@
+using System;
+
+namespace Tools
+{
+    public class Plugin : PointlessResistanceInterface.IPlugin 
+    {
+        // constructor
+        public Plugin()
+        { }
+
+        // return the name
+        public string GetName()
+        {
+            return Resource.sPluginName; 
+        }
+
+        // return the info
+        public string GetInfo()
+        {
+            return Resource.sPluginInfo;
+        }
+
+        // return an ToolTip
+        public string GetToolTip()
+        {
+            return Resource.sPluginToolTip;
+        }
+
+        // fuction that do the job
+        public PointlessResistanceInterface.PluginReturn Run()
+        {
+            // Each call opens a new independent window without waiting for it to close, so Ok is
+            // returned right away.
+            Main a = new Main();
+            a.Show();
+            return PointlessResistanceInterface.PluginReturn.Ok;
+        }
+
+        // event function that do the job
+        public void Run_Event(object objSender, EventArgs e)
+        {
+            // Lets the host wire this plug-in straight to an event such as a menu click.
+            Run();
+        }
+    }
+}
