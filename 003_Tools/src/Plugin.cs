@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace Tools
 {
@@ -42,5 +43,15 @@ namespace Tools
             // Lets the host wire this plug-in straight to an event such as a menu click.
             Run();
         }
+
+        // the voltage divider has its own window and no rows for the host's result list
+        public bool UseResultList { get { return false; } }
+        public List<string> GetColumns() { return null; }
+        public List<string[]> GetItems() { return null; }
+
+        public event PointlessResistanceInterface.GetObjectHandler GetObject;
+        public event PointlessResistanceInterface.UpdateHandler UpdateListViewColumns;
+        public event PointlessResistanceInterface.UpdateHandler UpdateListViewElements;
+        public event PointlessResistanceInterface.StatusHandler UpdateStatus;
     }
 }
