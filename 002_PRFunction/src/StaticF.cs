@@ -25,7 +25,7 @@ namespace PR_Function
             return sResult;
         }
 
-        public static double ResistorConvert(string sValue)
+        public static double ResistorConvert(this string sValue)
         {
             double dMultiple = 1;                        
 
@@ -45,6 +45,11 @@ namespace PR_Function
             double dResult = Convert.ToDouble(sValue) * dMultiple;
 
             return dResult;
+        }
+
+        public static double ToDouble(this string sValue)
+        {
+            return Convert.ToDouble(sValue);
         }
     }
 }

@@ -14,6 +14,8 @@ namespace PR_Resistor
 		private double m_dValue;
 		private double m_dToleranze;
 		private int m_iReihe;
+		private string m_sDecimalSeperator;
+		private string m_sDescription = string.Empty;
 		#endregion
 		#region properties
 
@@ -30,6 +32,9 @@ namespace PR_Resistor
 			{
 				// Keeps the text in sync with the number, so ToString shows the new value.
 				m_sValue = PR_Function.StaticF.ResistorConvert(value);
+				// A resistor made for a decimal separator writes its text with that separator.
+				if (m_sDecimalSeperator != null)
+					m_sValue = m_sValue.Replace(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, m_sDecimalSeperator);
 				m_dValue = value; 
 			}
 		}
@@ -52,6 +57,12 @@ namespace PR_Resistor
 			set { m_dToleranze = value; }
 		}
 
+		public string Description
+		{
+			get { return m_sDescription; }
+			set { m_sDescription = value; }
+		}
+
 		#endregion
 
 		#region methods
@@ -61,6 +72,15 @@ namespace PR_Resistor
 		/// </summary>
 		public Resistor()
 		{
+		}
+
+		/// <summary>
+		/// ctor for a resistor whose text uses the given decimal separator
+		/// </summary>
+		/// <param name="decimalSeperator"></param>
+		public Resistor(string decimalSeperator)
+		{
+			m_sDecimalSeperator = decimalSeperator;
 		}
 
 		/// <summary>
@@ -182,6 +202,14 @@ namespace PR_Resistor
 		public void Remove(Resistor wi)
 		{
 			this.InnerList.Remove(wi);
+		}
+
+		/// <summary>
+		/// sorts the collection by value
+		/// </summary>
+		public void Sort()
+		{
+			this.InnerList.Sort();
 		}
 
 		/// <summary>

@@ -1,4 +1,3 @@
-using Plugin;
 using PointlessResistance.FormERangeTable;
 using PointlessResistance.FormInfo;
 using PointlessResistance.FormOption;
@@ -16,7 +15,7 @@ using System.Reflection;
 using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
-using Updater;
+using BelvaTra.Updater.Class;
 
 namespace PointlessResistance.FormMain
 {
@@ -301,11 +300,11 @@ namespace PointlessResistance.FormMain
             #region ResistorCollections
             // The resistor lists are built before the settings are loaded and before any tab is
             // reset, because the calculations read from them.
-            m_WidListeE6 = new ResistorCollection(ResistorCollection.E_REIHE.E6);
-            m_WidListeE12 = new ResistorCollection(ResistorCollection.E_REIHE.E12);
-            m_WidListeE24 = new ResistorCollection(ResistorCollection.E_REIHE.E24);
-            m_WidListeE48 = new ResistorCollection(ResistorCollection.E_REIHE.E48);
-            m_WidListeE96 = new ResistorCollection(ResistorCollection.E_REIHE.E96);
+            m_WidListeE6 = new ResistorCollection(ResistorCollection.E_REIHE.E_6);
+            m_WidListeE12 = new ResistorCollection(ResistorCollection.E_REIHE.E_12);
+            m_WidListeE24 = new ResistorCollection(ResistorCollection.E_REIHE.E_24);
+            m_WidListeE48 = new ResistorCollection(ResistorCollection.E_REIHE.E_48);
+            m_WidListeE96 = new ResistorCollection(ResistorCollection.E_REIHE.E_96);
             #endregion
 
 
@@ -832,7 +831,7 @@ namespace PointlessResistance.FormMain
 
         private void showERangeTableToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ERangeTable frmTable = new ERangeTable();
+            ERangeTableForm frmTable = new ERangeTableForm(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
             frmTable.ShowDialog();
         }
 

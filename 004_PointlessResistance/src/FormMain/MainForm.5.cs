@@ -514,7 +514,7 @@ namespace PointlessResistance.FormMain
                 // A fallback value is kept even after the error, so that the later range checks
                 // and the write-back to the text box still have a number to work with.
                 dUa = 3.3;
-                MessageBox.Show(Resource.sErrorUe, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(Resource.sErrorUa, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 bOK = false;
             }
             try
@@ -525,7 +525,7 @@ namespace PointlessResistance.FormMain
             {
                 dUe = 12;
 
-                MessageBox.Show(Resource.sErrorUa, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(Resource.sErrorUe, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 bOK = false;
             }
 

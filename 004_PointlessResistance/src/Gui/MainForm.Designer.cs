@@ -242,7 +242,7 @@ namespace PointlessResistance.Gui
       dockPaneStripToolWindowGradient1.InactiveTabGradient = tabGradient7;
       dockPaneStripSkin1.ToolWindowGradient = dockPaneStripToolWindowGradient1;
       dockPanelSkin1.DockPaneStripSkin = dockPaneStripSkin1;
-      this.m_MainDockPanel.Skin = dockPanelSkin1;
+      this.m_MainDockPanel.Theme = new WeifenLuo.WinFormsUI.Docking.PlainTheme (dockPanelSkin1);
       this.m_MainDockPanel.ActiveDocumentChanged += new System.EventHandler (this.m_MainDockPanel_ActiveDocumentChanged);
       // 
       // MainForm

@@ -8,6 +8,9 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 
+using PointlessResistance.FormInfo;
+using PointlessResistance.FormOption;
+using PointlessResistance.FormSplash;
 using PointlessResistance.Gui;
 using PointlessResistance.Gui.DockingForms;
 
@@ -405,7 +408,7 @@ namespace PointlessResistance.Gui
 
     private void m_BugFeatureToolStripMenuItem_Click (object sender, EventArgs e)
     {
-      BugReportClass brc = new BugReportClass ("http://updates.resistor-tools.example/Widerstand/", String.Format ("{0} ver. {1}", Application.ProductName, Application.ProductVersion));
+      BugReportClass brc = new BugReportClass (Properties.Settings.Default.update_server, String.Format ("{0} ver. {1}", Application.ProductName, Application.ProductVersion));
       // The log folder is attached to the report.
       brc.AdditionalInformation (SmallLogger.LogPath);
 

@@ -1,0 +1,9 @@
+namespace PointlessResistance.FormMain
+{
+    partial class MainForm
+    {
+        private void InitializeComponent()
+        {
+        }
+    }
+}

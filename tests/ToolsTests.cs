@@ -1,0 +1,155 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using PointlessResistanceInterface;
+using PR_Function;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The voltage-divider plug-in, loaded from bin/plugin/Tools.dll as the host loads it.</summary>
+    public class ToolsTests
+    {
+        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        static readonly string PluginDir = Path.GetFullPath(Path.Combine(
+            Path.GetDirectoryName(new Uri(typeof(ToolsTests).Assembly.CodeBase).LocalPath), "..", "..", "bin", "plugin"));
+
+        static readonly Assembly ToolsDll = LoadPlugin();
+
+        static Assembly LoadPlugin()
+        {
+            // The host has System.Resources.Extensions (the reader of the window's resources) beside
+            // it; this test process takes it from the plug-in folder instead.
+            AppDomain.CurrentDomain.AssemblyResolve += (s, e) =>
+            {
+                string file = Path.Combine(PluginDir, new AssemblyName(e.Name).Name + ".dll");
+                return File.Exists(file) ? Assembly.LoadFrom(file) : null;
+            };
+            return Assembly.LoadFrom(Path.Combine(PluginDir, "Tools.dll"));
+        }
+
+        static IPlugin NewPlugin() => (IPlugin)Activator.CreateInstance(
+            ToolsDll.GetExportedTypes().Single(t => typeof(IPlugin).IsAssignableFrom(t)));
+
+        /// <summary>Opens the window through the plug-in's Run() and finds it among the open forms.</summary>
+        static Form Open()
+        {
+            Assert.Equal(PluginReturn.Ok, NewPlugin().Run());
+            Application.DoEvents();
+            return Application.OpenForms.Cast<Form>().Last(f => f.GetType() == ToolsDll.GetType("Tools.Main"));
+        }
+
+        static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, Private).GetValue(f);
+        static string Text(Form f, string name) => Get<Control>(f, name).Text;
+        static void Set(Form f, string name, string text) => Get<Control>(f, name).Text = text;
+        static void Calculate(Form f) => Get<Button>(f, "bntCalculate").PerformClick();
+
+        static void KeyUp(Form f, string field, Keys key) =>
+            f.GetType().GetMethod("Calculate_KeyUp", Private).Invoke(f, new object[] { Get<TextBox>(f, field), new KeyEventArgs(key) });
+
+        [Fact]
+        public void Plugin_FoundByReflection_GivesNameInfoAndToolTip()
+        {
+            IPlugin plugin = NewPlugin();
+            Assert.Equal("Voltage&Devider", plugin.GetName());
+            Assert.Equal("calculates a resistor network for dividing voltage", plugin.GetInfo());
+            Assert.Equal("Voltage&Devider", plugin.GetToolTip());
+        }
+
+        [Fact]
+        public void Window_CalculatesUaFromUe_AndUeFromUa()
+        {
+            using (Form f = Open())
+            {
+                Calculate(f);
+                Assert.Equal("6,00", Text(f, "txtbUa"));   // 12 V across 1k over 1k
+
+                Get<RadioButton>(f, "rbtnUa").Checked = true;
+                Set(f, "txtbUa", "3");
+                Calculate(f);
+                Assert.Equal("6,00", Text(f, "txtbUe"));
+            }
+        }
+
+        [Fact]
+        public void Window_R2InUse_MakesTheUpperLeg500()
+        {
+            using (Form f = Open())
+            {
+                Get<CheckBox>(f, "cboxR2NotUse").Checked = false;
+                Calculate(f);
+                Assert.Equal("8,00", Text(f, "txtbUa"));   // 12 V * 1000 / (500 + 1000)
+            }
+        }
+
+        [Fact]
+        public void Window_EnterCalculates_OtherKeyDoesNot()
+        {
+            using (Form f = Open())
+            {
+                KeyUp(f, "txtbUe", Keys.A);
+                Assert.Equal("3,00", Text(f, "txtbUa"));
+                KeyUp(f, "txtbUe", Keys.Return);
+                Assert.Equal("6,00", Text(f, "txtbUa"));
+            }
+        }
+
+        [Fact]
+        public void Window_UnreadableField_ShowsMessage_AndFallsBack()
+        {
+            using (Form f = Open())
+            {
+                Set(f, "txtbR1", "abc");
+                string caption = null, message = null;
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o != f);
+                    if (box == null) return;
+                    timer.Stop();
+                    caption = box.Text;
+                    message = (string)box.GetType().GetField("msgbox_text", Private)?.GetValue(box);
+                    box.Close();
+                };
+                timer.Start();
+                Calculate(f);
+                timer.Dispose();
+
+                Assert.Equal("ERROR", caption);
+                Assert.Equal("Value of \"R1\" not readable!", message);
+                Assert.Equal(StaticF.ResistorConvert(1000), Text(f, "txtbR1"));
+                Assert.Equal("6,00", Text(f, "txtbUa"));
+            }
+        }
+
+        [Fact]
+        public void Window_NotUsedBoxes_EnableAndDisableR2AndR4()
+        {
+            using (Form f = Open())
+            {
+                foreach (string r in new[] { "R2", "R4" })
+                {
+                    CheckBox box = Get<CheckBox>(f, "cbox" + r + "NotUse");
+                    Assert.False(Get<TextBox>(f, "txtb" + r).Enabled);
+                    box.Checked = false;
+                    Assert.True(Get<TextBox>(f, "txtb" + r).Enabled);
+                    box.Checked = true;
+                    Assert.False(Get<TextBox>(f, "txtb" + r).Enabled);
+                }
+            }
+        }
+
+        [Fact]
+        public void Window_Close_ClosesIt()
+        {
+            Form f = Open();
+            Get<Button>(f, "btnClose").PerformClick();
+            Application.DoEvents();
+            Assert.True(f.IsDisposed);
+            Assert.DoesNotContain(f, Application.OpenForms.Cast<Form>());
+        }
+    }
+}
