@@ -14,6 +14,6 @@ total=$(echo "$line" | sed -E 's/.*Total: ([0-9]+).*/\1/')
 failed=$(echo "$line" | sed -E 's/.*Failed: ([0-9]+).*/\1/')
 errors=$(echo "$line" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
 skipped=$(echo "$line" | sed -E 's/.*Skipped: ([0-9]+).*/\1/')
-if [ -z "$line" ]; then total=0; failed=1; errors=0; skipped=0; [ "$rc" = 0 ] && rc=1; fi
+if [ -z "$line" ]; then total=1; failed=1; errors=0; skipped=0; [ "$rc" = 0 ] && rc=1; fi
 echo "$((total - failed - skipped)) passed, $((failed + errors)) failed"
 exit $rc

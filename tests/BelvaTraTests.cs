@@ -68,20 +68,6 @@ namespace Tests
             public void Dispose() { m_Listener.Close(); }
         }
 
-        // Runs action on the dialog once it is shown (the dialogs are modal).
-        private static void WhenShown(Action<Form> action)
-        {
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += delegate
-            {
-                Form form = Application.OpenForms.Cast<Form>().LastOrDefault();
-                if (form == null || !form.Visible) return;
-                timer.Stop();
-                action(form);
-            };
-            timer.Start();
-        }
-
         private static T Find<T>(Form form, string text = null) where T : Control
         {
             return form.Controls.OfType<T>().First(c => text == null || c.Text == text);
@@ -166,8 +152,7 @@ namespace Tests
             {
                 server.Files["/Widerstand/Setup.exe"] = MarkerExe(marker);
                 Update update = UpdaterFor(server, "99.0.0");
-                WhenShown(form => Find<Button>(form, "Update").PerformClick());
-                Assert.True(update.ShowUpdateForm());
+                Dialogs.While(() => Assert.True(update.ShowUpdateForm()), form => { Find<Button>(form, "Update").PerformClick(); return true; });
                 Assert.Equal("started", WaitForFile(marker));
             }
         }
@@ -187,12 +172,12 @@ namespace Tests
             {
                 var report = new BugReportClass(server.Url + "Widerstand/", "Program ver. 1.2");
                 report.AdditionalInformation(folder);
-                WhenShown(form =>
+                Dialogs.While(() => Assert.Equal(BugReport_DialogResult.BUG_REPORT_SUCCESS, report.ShowDialog()), form =>
                 {
                     Find<TextBox>(form).Text = "It crashed";
                     Find<Button>(form, "Send").PerformClick();
+                    return true;
                 });
-                Assert.Equal(BugReport_DialogResult.BUG_REPORT_SUCCESS, report.ShowDialog());
                 string body = Assert.Single(server.Posts);
                 Assert.Contains("Program ver. 1.2", body);
                 Assert.Contains("It crashed", body);
@@ -207,8 +192,8 @@ namespace Tests
             using (var server = new Server())
             {
                 var report = new BugReportClass(server.Url, "Program");
-                WhenShown(form => Find<Button>(form, "Cancel").PerformClick());
-                Assert.Equal(BugReport_DialogResult.BUG_REPORT_CANCEL, report.ShowDialog());
+                Dialogs.While(() => Assert.Equal(BugReport_DialogResult.BUG_REPORT_CANCEL, report.ShowDialog()),
+                              form => { Find<Button>(form, "Cancel").PerformClick(); return true; });
                 Assert.Empty(server.Posts);
             }
         }
@@ -217,8 +202,8 @@ namespace Tests
         public void BugReport_UnreachableServerGivesTheConnectionError()
         {
             var report = new BugReportClass(Prefix(), "Program");
-            WhenShown(form => Find<Button>(form, "Send").PerformClick());
-            Assert.Equal(BugReport_DialogResult.BUG_REPORT_CONNECTION_ERROR, report.ShowDialog());
+            Dialogs.While(() => Assert.Equal(BugReport_DialogResult.BUG_REPORT_CONNECTION_ERROR, report.ShowDialog()),
+                          form => { Find<Button>(form, "Send").PerformClick(); return true; });
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -17,19 +18,7 @@ namespace Tests
         static readonly string PluginDir = Path.GetFullPath(Path.Combine(
             Path.GetDirectoryName(new Uri(typeof(ToolsTests).Assembly.CodeBase).LocalPath), "..", "..", "bin", "plugin"));
 
-        static readonly Assembly ToolsDll = LoadPlugin();
-
-        static Assembly LoadPlugin()
-        {
-            // The host has System.Resources.Extensions (the reader of the window's resources) beside
-            // it; this test process takes it from the plug-in folder instead.
-            AppDomain.CurrentDomain.AssemblyResolve += (s, e) =>
-            {
-                string file = Path.Combine(PluginDir, new AssemblyName(e.Name).Name + ".dll");
-                return File.Exists(file) ? Assembly.LoadFrom(file) : null;
-            };
-            return Assembly.LoadFrom(Path.Combine(PluginDir, "Tools.dll"));
-        }
+        static readonly Assembly ToolsDll = Assembly.LoadFrom(Path.Combine(PluginDir, "Tools.dll"));
 
         static IPlugin NewPlugin() => (IPlugin)Activator.CreateInstance(
             ToolsDll.GetExportedTypes().Single(t => typeof(IPlugin).IsAssignableFrom(t)));
@@ -103,23 +92,11 @@ namespace Tests
             using (Form f = Open())
             {
                 Set(f, "txtbR1", "abc");
-                string caption = null, message = null;
-                var timer = new Timer { Interval = 200 };
-                timer.Tick += (s, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o != f);
-                    if (box == null) return;
-                    timer.Stop();
-                    caption = box.Text;
-                    message = (string)box.GetType().GetField("msgbox_text", Private)?.GetValue(box);
-                    box.Close();
-                };
-                timer.Start();
-                Calculate(f);
-                timer.Dispose();
+                string caption = null;
+                List<string> messages = Dialogs.While(() => Calculate(f), box => { caption = box.Text; box.Close(); return true; });
 
                 Assert.Equal("ERROR", caption);
-                Assert.Equal("Value of \"R1\" not readable!", message);
+                Assert.Equal(new[] { "Value of \"R1\" not readable!" }, messages);
                 Assert.Equal(StaticF.ResistorConvert(1000), Text(f, "txtbR1"));
                 Assert.Equal("6,00", Text(f, "txtbUa"));
             }

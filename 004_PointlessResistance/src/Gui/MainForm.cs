@@ -280,7 +280,7 @@ namespace PointlessResistance.Gui
       // always adds up.
       int steps = 5;
       int act_nr = 1;
-      if (m_Settings.AutoUpdate == 1)
+      if (m_Settings.AutoUpdate == 1 || Properties.Settings.Default.bCommandLineCheckUpdate)
         steps++;
 
       sf.SetVersion ("Version: " + ProductVersion);
@@ -290,7 +290,7 @@ namespace PointlessResistance.Gui
       sf.SetStatus (stepbar);
       Thread.Sleep (500);
 
-      if (m_Settings.AutoUpdate == 1)
+      if (m_Settings.AutoUpdate == 1 || Properties.Settings.Default.bCommandLineCheckUpdate)
       {
         stepbar = String.Format ("Step {0}/{1}  -  " + Language.StartStep2, act_nr, steps);
         act_nr++;
