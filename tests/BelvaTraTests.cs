@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -20,15 +19,6 @@ namespace Tests
 {
     public class BelvaTraTests
     {
-        private static string Prefix()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return "http://127.0.0.1:" + port + "/";
-        }
-
         private static string TempDir()
         {
             string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
@@ -40,7 +30,7 @@ namespace Tests
         private sealed class Server : IDisposable
         {
             private readonly HttpListener m_Listener = new HttpListener();
-            public readonly string Url = Prefix();
+            public readonly string Url = MyWebRequestTests.Prefix();
             public readonly Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
             public readonly List<string> Posts = new List<string>();
 
@@ -160,7 +150,7 @@ namespace Tests
         [Fact]
         public void Update_CheckIsFalseWhenTheServerIsUnreachable()
         {
-            Assert.False(new Update(Assembly.GetExecutingAssembly(), Prefix()).Check());
+            Assert.False(new Update(Assembly.GetExecutingAssembly(), MyWebRequestTests.Prefix()).Check());
         }
 
         [Fact]
@@ -201,7 +191,7 @@ namespace Tests
         [Fact]
         public void BugReport_UnreachableServerGivesTheConnectionError()
         {
-            var report = new BugReportClass(Prefix(), "Program");
+            var report = new BugReportClass(MyWebRequestTests.Prefix(), "Program");
             Dialogs.While(() => Assert.Equal(BugReport_DialogResult.BUG_REPORT_CONNECTION_ERROR, report.ShowDialog()),
                           form => { Find<Button>(form, "Send").PerformClick(); return true; });
         }

@@ -95,7 +95,8 @@ namespace Tests
 
     public class MyWebRequestTests
     {
-        private static string Prefix()
+        // a loopback address where nothing listens yet
+        internal static string Prefix()
         {
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
