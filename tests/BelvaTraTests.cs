@@ -142,7 +142,7 @@ namespace Tests
             {
                 server.Files["/Widerstand/Setup.exe"] = MarkerExe(marker);
                 Update update = UpdaterFor(server, "99.0.0");
-                Dialogs.While(() => Assert.True(update.ShowUpdateForm()), form => { Find<Button>(form, "Update").PerformClick(); return true; });
+                TestHost.While(() => Assert.True(update.ShowUpdateForm()), form => { Find<Button>(form, "Update").PerformClick(); return true; });
                 Assert.Equal("started", WaitForFile(marker));
             }
         }
@@ -162,7 +162,7 @@ namespace Tests
             {
                 var report = new BugReportClass(server.Url + "Widerstand/", "Program ver. 1.2");
                 report.AdditionalInformation(folder);
-                Dialogs.While(() => Assert.Equal(BugReport_DialogResult.BUG_REPORT_SUCCESS, report.ShowDialog()), form =>
+                TestHost.While(() => Assert.Equal(BugReport_DialogResult.BUG_REPORT_SUCCESS, report.ShowDialog()), form =>
                 {
                     Find<TextBox>(form).Text = "It crashed";
                     Find<Button>(form, "Send").PerformClick();
@@ -182,7 +182,7 @@ namespace Tests
             using (var server = new Server())
             {
                 var report = new BugReportClass(server.Url, "Program");
-                Dialogs.While(() => Assert.Equal(BugReport_DialogResult.BUG_REPORT_CANCEL, report.ShowDialog()),
+                TestHost.While(() => Assert.Equal(BugReport_DialogResult.BUG_REPORT_CANCEL, report.ShowDialog()),
                               form => { Find<Button>(form, "Cancel").PerformClick(); return true; });
                 Assert.Empty(server.Posts);
             }
@@ -192,7 +192,7 @@ namespace Tests
         public void BugReport_UnreachableServerGivesTheConnectionError()
         {
             var report = new BugReportClass(MyWebRequestTests.Prefix(), "Program");
-            Dialogs.While(() => Assert.Equal(BugReport_DialogResult.BUG_REPORT_CONNECTION_ERROR, report.ShowDialog()),
+            TestHost.While(() => Assert.Equal(BugReport_DialogResult.BUG_REPORT_CONNECTION_ERROR, report.ShowDialog()),
                           form => { Find<Button>(form, "Send").PerformClick(); return true; });
         }
     }

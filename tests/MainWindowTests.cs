@@ -46,8 +46,6 @@ namespace Tests
     public class MainWindowTests
     {
         const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
-        internal static readonly string BinDir = Path.GetFullPath(Path.Combine(
-            Path.GetDirectoryName(new Uri(typeof(MainWindowTests).Assembly.CodeBase).LocalPath), "..", "..", "bin"));
 
         internal static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
         internal static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, Any).Invoke(o, args); }
@@ -57,7 +55,7 @@ namespace Tests
         // the main window as Program starts it, from bin/ (plugin/ holds Tools.dll), loaded and shown
         static MainForm Start(params IPlugin[] plugins)
         {
-            Environment.CurrentDirectory = BinDir;
+            Environment.CurrentDirectory = TestHost.BinDir;
             MainForm form = new MainForm();
             Settings(form).AutoUpdate = 0;
             Field<List<IPlugin>>(form, "m_Plugins").AddRange(plugins);
@@ -77,10 +75,11 @@ namespace Tests
         [Fact]
         public void Start_AsksTheUpdateQuestionOnce_LoadsPluginsAndDocksTheResultList()
         {
-            Environment.CurrentDirectory = BinDir;
+            Environment.CurrentDirectory = TestHost.BinDir;
             MainForm form = new MainForm();
             Settings(form).AutoUpdate = -1;
-            List<string> texts = Dialogs.While(() => { form.Show(); Application.DoEvents(); });
+            List<string> texts = TestHost.While(() => { form.Show(); Application.DoEvents(); },
+                f => { if (TestHost.Message(f) == null) return false; f.Close(); return true; });   // "no"
             using (form)
             {
                 Assert.Contains(Language.SearchForUpdates, texts);
@@ -103,7 +102,7 @@ namespace Tests
         [Fact]
         public void CommandLine_SetsTheUpdateFlag_AndABadArgumentOnlyShowsItsMessage()
         {
-            Environment.CurrentDirectory = BinDir;
+            Environment.CurrentDirectory = TestHost.BinDir;
             MethodInfo main = typeof(MainForm).Assembly.GetType("PointlessResistance.Program").GetMethod("Main", Any);
             var settings = PointlessResistance.Properties.Settings.Default;
             object server = settings["update_server"];
@@ -114,14 +113,14 @@ namespace Tests
                 // closes the message boxes, and the main window once it has loaded
                 Func<Form, bool> close = f =>
                 {
-                    bool done = Dialogs.Message(f) != null || (f is MainForm && Field<object>(f, "m_StartPageDockingForm") != null);
+                    bool done = TestHost.Message(f) != null || (f is MainForm && Field<object>(f, "m_StartPageDockingForm") != null);
                     if (done) f.Close();
                     return done;
                 };
-                Dialogs.While(() => main.Invoke(null, new object[] { new[] { "--CheckUpdate=true" } }), close);
+                TestHost.While(() => main.Invoke(null, new object[] { new[] { "--CheckUpdate=true" } }), close);
                 Assert.True(settings.bCommandLineCheckUpdate);
 
-                List<string> texts = Dialogs.While(() => main.Invoke(null, new object[] { new[] { "--Unknown=1" } }), close);
+                List<string> texts = TestHost.While(() => main.Invoke(null, new object[] { new[] { "--Unknown=1" } }), close);
                 Assert.Contains(texts, t => t.Contains("Unknown"));
                 Assert.Contains(Language.Name, texts);   // the main window still opened
                 Assert.False(settings.bCommandLineCheckUpdate);
@@ -142,7 +141,7 @@ namespace Tests
             using (MainForm form = new MainForm())
             {
                 form.GetType().GetField("m_Resistors", Any).SetValue(form, new Resistors(","));
-                Assert.Empty(Dialogs.While(() => Call(form, "LoadExternalResistorFiles", dir)));
+                Assert.Empty(TestHost.While(() => Call(form, "LoadExternalResistorFiles", dir)));
                 ResistorCollection own = Field<Resistors>(form, "m_Resistors").CustomResitors;
                 Assert.Equal(new[] { 100.0, 4700 }, own.Cast<Resistor>().Select(r => r.Value));
                 Assert.Equal(new[] { "metal", "carbon" }, own.Cast<Resistor>().Select(r => r.Description));
@@ -151,7 +150,7 @@ namespace Tests
 
                 File.Delete(Path.Combine(dir, "own.csv"));
                 File.WriteAllText(Path.Combine(dir, "short.csv"), "#PR-Resistor-File\n1k; 1; fine\n2k; 1\n");
-                string text = Dialogs.While(() => Call(form, "LoadExternalResistorFiles", dir)).Single();
+                string text = TestHost.While(() => Call(form, "LoadExternalResistorFiles", dir)).Single();
                 Assert.Contains("Error on line 3 at file " + Path.Combine(dir, "short.csv"), text);
             }
         }
@@ -193,51 +192,27 @@ namespace Tests
             }
         }
 
-        static Button ButtonOf(Control parent, params string[] texts)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                Button b = c as Button ?? ButtonOf(c, texts);
-                if (b != null && texts.Contains(b.Text.Replace("&", "")))
-                    return b;
-            }
-            return null;
-        }
-
         [Fact]
         public void Print_PagesTheResultListWithPageNumbers_AndAnEmptyListHasNothingToDo()
         {
             using (MainForm form = Start(new ResultPlugin()))
             {
-                // Mono's print dialog is a form of its own: press its OK button
-                Func<Form, bool> print = f => { Button ok = ButtonOf(f, "OK", "Print"); if (ok != null) ok.PerformClick(); else f.Close(); return true; };
-                Assert.Contains("Nothing to do", Dialogs.While(() => Call(form, "m_PrintToolStripMenuItem_Click", null, EventArgs.Empty), print));
+                Action print = () => Call(form, "m_PrintToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Contains("Nothing to do", TestHost.While(print, TestHost.Accept));
 
                 Open(form, "Results");
                 ResultPlugin.Rows = 100;
                 try { ((ResultPlugin)Field<DockPanel>(form, "m_MainDockPanel").ActiveDocument).Publish("100 found"); }
                 finally { ResultPlugin.Rows = 3; }
-                // Mono prints 10 pt text larger than on Windows, so the last lines and the footer
-                // of a page would fall outside the print area: the pages keep their lines, in 6 pt.
-                form.GetType().GetField("m_ftPrinterText", Any).SetValue(form, new System.Drawing.Font("Courier New", 6f));
-                DateTime start = DateTime.Now.AddSeconds(-1);
-                Dialogs.While(() => Call(form, "m_PrintToolStripMenuItem_Click", null, EventArgs.Empty), print);
-
-                string pdf = null;
-                Dialogs.Pump(() => (pdf = Directory.GetFiles("/var/spool/cups-pdf/out", "*.pdf").FirstOrDefault(
-                    f => File.GetLastWriteTime(f) > start && Process.Start(new ProcessStartInfo("lpstat", "-o") { UseShellExecute = false, RedirectStandardOutput = true }).StandardOutput.ReadToEnd() == "")) != null, 60);
-                Assert.NotNull(pdf);
-                var pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
-                string text = pdftotext.StandardOutput.ReadToEnd();
+                string[] pages = TestHost.PrintToPdf(form, print).Split('\f').Where(page => page.Trim() != "").ToArray();
 
                 // 102 lines (header, rule, 100 rows), m_iLineCount - 2 a page
                 int perPage = Field<int>(form, "m_iLineCount") - 2;
-                string[] pages = text.Split('\f').Where(page => page.Trim() != "").ToArray();
                 Assert.Equal((102 + perPage - 1) / perPage, pages.Length);
-                // (Mono turns the pages after the first back to portrait, which cuts off their footer)
-                Assert.EndsWith(Language.Page + " 1/" + pages.Length, pages[0].Trim());
-                Assert.Matches(@"^\|\s*R" + (perPage - 1) + @"\s*\|", pages[1].Trim());
-                Assert.Matches(@"\|\s*R100\s*\|\s*100k\s*\|", pages.Last());
+                for (int page = 1; page <= pages.Length; page++)
+                    Assert.EndsWith(Language.Page + " " + page + "/" + pages.Length, pages[page - 1].Trim());
+                Assert.StartsWith("| R" + (perPage - 1) + " |", pages[1].Trim());
+                Assert.Contains("| R100 | 100k |", pages.Last());
             }
         }
 
@@ -253,13 +228,13 @@ namespace Tests
                 string[] before = File.Exists(Path.Combine(path, "settings.ini")) ? File.ReadAllLines(Path.Combine(path, "settings.ini")) : new string[0];
                 try
                 {
-                    Dialogs.While(() => Call(form, "m_OptionsToolStripMenuItem_Click", null, EventArgs.Empty), f =>
+                    TestHost.While(() => Call(form, "m_OptionsToolStripMenuItem_Click", null, EventArgs.Empty), f =>
                     {
                         Field<ComboBox>(f, "cboxLanguage").SelectedItem = "english";
                         Field<NumericUpDown>(f, "nudShowCount").Value = 50;
                         Field<ComboBox>(f, "cboxDecimalSeperator").SelectedItem = ".";
                         Field<CheckBox>(f, "chkbAutoUpdate").Checked = true;
-                        ButtonOf(f, "OK").PerformClick();
+                        f.AcceptButton.PerformClick();
                         return true;
                     });
                     PR_Function.Settings read = new PR_Function.Settings(path);
@@ -285,7 +260,7 @@ namespace Tests
                 string[] columns = null;
                 int[] counts = null;
                 string e12Fourth = null;
-                Dialogs.While(() => Call(form, "m_ShowERangeTableToolStripMenuItem_Click", null, EventArgs.Empty), f =>
+                TestHost.While(() => Call(form, "m_ShowERangeTableToolStripMenuItem_Click", null, EventArgs.Empty), f =>
                 {
                     ListView table = f.Controls.OfType<ListView>().Single();
                     columns = table.Columns.Cast<ColumnHeader>().Select(c => c.Text).ToArray();
@@ -305,7 +280,7 @@ namespace Tests
         {
             using (MainForm form = new MainForm())
             {
-                List<string> texts = Dialogs.While(() => Call(form, "ProcessCmdKey", new Message(), Keys.F1));
+                List<string> texts = TestHost.While(() => Call(form, "ProcessCmdKey", new Message(), Keys.F1));
                 Assert.Equal(new[] { Language.ErrorLoadHelpFile }, texts);
             }
         }
@@ -323,10 +298,10 @@ namespace Tests
         [Fact]
         public void Launcher_StartsTheProgramInItsWorkingDirectory()
         {
-            Process launcher = Process.Start(new ProcessStartInfo("mono", "Widerstand.exe") { WorkingDirectory = BinDir, UseShellExecute = false });
+            Process launcher = Process.Start(new ProcessStartInfo("mono", "Widerstand.exe") { WorkingDirectory = TestHost.BinDir, UseShellExecute = false });
             Assert.True(launcher.WaitForExit(20000));
             bool started = false;
-            Dialogs.Pump(() => started = Running(Path.Combine(BinDir, "Pointless Resistance.exe")) || Running("\\Pointless Resistance.exe"), 20);
+            TestHost.Pump(() => started = Running(Path.Combine(TestHost.BinDir, "Pointless Resistance.exe")) || Running("\\Pointless Resistance.exe"), 20);
             Assert.True(started);
         }
     }

@@ -15,8 +15,7 @@ namespace Tests
     {
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
-        static readonly string PluginDir = Path.GetFullPath(Path.Combine(
-            Path.GetDirectoryName(new Uri(typeof(ToolsTests).Assembly.CodeBase).LocalPath), "..", "..", "bin", "plugin"));
+        static readonly string PluginDir = Path.Combine(TestHost.BinDir, "plugin");
 
         static readonly Assembly ToolsDll = Assembly.LoadFrom(Path.Combine(PluginDir, "Tools.dll"));
 
@@ -93,7 +92,7 @@ namespace Tests
             {
                 Set(f, "txtbR1", "abc");
                 string caption = null;
-                List<string> messages = Dialogs.While(() => Calculate(f), box => { caption = box.Text; box.Close(); return true; });
+                List<string> messages = TestHost.While(() => Calculate(f), box => { caption = box.Text; box.Close(); return true; });
 
                 Assert.Equal("ERROR", caption);
                 Assert.Equal(new[] { "Value of \"R1\" not readable!" }, messages);

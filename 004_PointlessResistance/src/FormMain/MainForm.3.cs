@@ -21,11 +21,12 @@ namespace PointlessResistance.FormMain
             // With "Selection" chosen in the print dialog, only the selected rows are counted.
             if (pdTabelle.PrinterSettings.PrintRange == PrintRange.Selection)
             {
-                // For example, 9 selected rows and 40 lines per page give ceil(12 / 38) = 1 page.
-                m_iMaxPageNumber = (int)Math.Ceiling((listView.SelectedItems.Count + 3d) / (m_iLineCount - 2d));
+                // A page holds m_iLineCount - 9 rows (see PrintPage); an empty table is one page.
+                // For example, 40 selected rows and 40 lines per page give ceil(40 / 31) = 2 pages.
+                m_iMaxPageNumber = Math.Max(1, (int)Math.Ceiling(listView.SelectedItems.Count / (m_iLineCount - 9d)));
                 return;
             }
-            m_iMaxPageNumber = (int)Math.Ceiling((listView.Items.Count + 3d) / (m_iLineCount - 2d));
+            m_iMaxPageNumber = Math.Max(1, (int)Math.Ceiling(listView.Items.Count / (m_iLineCount - 9d)));
         }
 
         /// <summary>
