@@ -130,7 +130,8 @@ namespace WeifenLuo.WinFormsUI.Docking
                     DockPane.ActiveContent = Tabs[index].Content;
             }
 
-            // a new active content raises the panel's ActiveDocumentChanged only after this refresh
+            // A new active content raises the panel's ActiveDocumentChanged only after this refresh;
+            // the dock windows its handlers show or hide are laid out again afterwards.
             protected override void OnRefreshChanges()
             {
                 if (m_active != DockPane.ActiveContent)
@@ -138,6 +139,7 @@ namespace WeifenLuo.WinFormsUI.Docking
                     m_active = DockPane.ActiveContent;
                     DockPane.DockPanel.SuspendLayout(false);
                     DockPane.DockPanel.ResumeLayout(false, false);
+                    DockPane.DockPanel.PerformLayout();
                 }
                 Invalidate();
             }
