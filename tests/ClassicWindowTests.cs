@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using PointlessResistance.FormMain;
 using Xunit;
@@ -54,12 +55,12 @@ namespace Tests
             Application.DoEvents();
         }
 
-        /// <summary>Selects the tab, ticks only E12 and starts its search with Calculate.</summary>
-        static void Start(MainForm f, int tab)
+        /// <summary>Selects the tab, ticks only one series (E12) and starts its search with Calculate.</summary>
+        static void Start(MainForm f, int tab, int series = 12)
         {
             SelectTab(f, tab);
             foreach (int e in new[] { 6, 12, 24, 48, 96 })
-                Check(f, "chkbE" + e + "_" + Suffix[tab], e == 12);
+                Check(f, "chkbE" + e + "_" + Suffix[tab], e == series);
             Get<Button>(f, "btnBerechnen_" + Suffix[tab]).PerformClick();
         }
 
@@ -197,6 +198,56 @@ namespace Tests
             }
         }
 
+        [Theory]
+        [InlineData(0)]
+        [InlineData(1)]
+        public void Progress_E48OnAllFourResistors_CountsAgainstTheResultLimit(int tab)
+        {
+            using (MainForm f = Open())
+            {
+                try
+                {
+                    Settings.Default.max_anzeige = 5;
+                    Call(f, "Load_Option");
+                    Set(f, "txtbVout_Schaltregler", "2,5");     // halves, as the divider below, so hits come early
+                    Set(f, "txtbVref_Schaltregler", "1,25");
+                    Set(f, "txtbUe_teiler", "12");
+                    Set(f, "txtbUa_teiler", "6");
+                    foreach (string r in new[] { "R1", "R2", "R3", "R4" })
+                        Check(f, "rbtn" + r + "Suchen_" + Suffix[tab]);
+                    int progress = 0;
+                    Get<BackgroundWorker>(f, Worker[tab]).ProgressChanged += (s, e) => progress = Math.Max(progress, e.ProgressPercentage);
+                    Start(f, tab, 48);
+                    Wait(f, tab);
+
+                    // 336 values each: 56616 pairs a branch, 3,2 billion pairs in all (past int's range).
+                    // The estimate is capped at the 5 rows shown, so the sixth hit reports 100 * 6 / 5 / 2 = 60.
+                    Assert.Equal(string.Format(Resource.sInfoFindMax, 5), Status(f));
+                    Assert.Equal(60, progress);
+                }
+                finally { Settings.Default.max_anzeige = 1000; }
+            }
+        }
+
+        [Theory]
+        [InlineData(0, "Calculate_Schaltregler_KeyUp")]
+        [InlineData(1, "Calculate_Teiler_KeyUp")]
+        [InlineData(2, "Calculate_Parallel_KeyUp")]
+        public void Enter_WhileASearchRuns_StartsNoSecondOne(int tab, string keyUp)
+        {
+            using (MainForm f = Open())
+            using (var release = new ManualResetEventSlim())
+            {
+                Get<BackgroundWorker>(f, Worker[tab]).DoWork += (s, e) => release.Wait();   // holds the search
+                Start(f, tab);
+                Call(f, keyUp, null, new KeyEventArgs(Keys.Enter));
+                release.Set();
+                Wait(f, tab);
+
+                Assert.Equal(string.Format(Resource.sInfoFind, List(f).Items.Count), Status(f));
+            }
+        }
+
         [Fact]
         public void ResultLimit_CapsTheRows_AndSaysTheMaximumWasReached()
         {
@@ -236,6 +287,26 @@ namespace Tests
                 Assert.True(Get<Button>(f, "btnBerechnen_" + Suffix[tab]).Enabled);
                 Assert.NotEqual(Resource.sStartCalculate, Status(f));
                 Assert.Empty(List(f).Items);
+            }
+        }
+
+        [Fact]
+        public void InputCheck_UnderAPointCulture_ReadsThePointAsDecimalSeparator()
+        {
+            using (MainForm f = Open())
+            {
+                string[] fields = { "txtbVref_Schaltregler", "txtbUa_teiler", "txtbToleranz_parallel" };
+                TestHost.UnderCulture("en-US", () =>
+                {
+                    Set(f, fields[0], "1.25");
+                    Set(f, fields[1], "3.3");
+                    Set(f, fields[2], "1.5");
+                    bool[] ok = null;
+                    Assert.Empty(TestHost.While(() => ok = new[] { "Calculate_Schaltregler_OK", "Calculate_teiler_OK", "Calculate_parallel_OK" }
+                                                              .Select(m => (bool)Call(f, m)).ToArray()));
+                    Assert.Equal(new[] { true, true, true }, ok);
+                    Assert.Equal(new[] { "1.25", "3.3", "1.5" }, fields.Select(field => Text(f, field)));
+                });
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -81,6 +82,15 @@ namespace Tests
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
+        }
+
+        // runs an action under another culture, e.g. en-US whose decimal separator is a point
+        public static void UnderCulture(string name, Action action)
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo(name);
+            try { action(); }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
         }
 
         public static string Run(string file, string args)

@@ -60,6 +60,16 @@ namespace Tests
                 Calculate(f);
                 Assert.Equal("6,00", Text(f, "txtbUe"));
             }
+
+            // where the decimal separator is a point, 12.00 stays 12 V
+            TestHost.UnderCulture("en-US", () =>
+            {
+                using (Form f = Open())
+                {
+                    Calculate(f);
+                    Assert.Equal("6.00", Text(f, "txtbUa"));
+                }
+            });
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 using PR_Function;
@@ -77,12 +78,14 @@ namespace Tools
             // box; the result is false if any one failed.
             bool bRetVal = true;
 
-            txtbUe.Text = txtbUe.Text.Replace('.', ',');
-            txtbUa.Text = txtbUa.Text.Replace('.', ',');
-            txtbR1.Text = txtbR1.Text.Replace('.', ',');
-            txtbR2.Text = txtbR2.Text.Replace('.', ',');
-            txtbR3.Text = txtbR3.Text.Replace('.', ',');
-            txtbR4.Text = txtbR4.Text.Replace('.', ',');
+            // A point is read as the decimal separator in every culture, a comma only where it is one.
+            string sDecimalSeperator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+            txtbUe.Text = txtbUe.Text.Replace(".", sDecimalSeperator);
+            txtbUa.Text = txtbUa.Text.Replace(".", sDecimalSeperator);
+            txtbR1.Text = txtbR1.Text.Replace(".", sDecimalSeperator);
+            txtbR2.Text = txtbR2.Text.Replace(".", sDecimalSeperator);
+            txtbR3.Text = txtbR3.Text.Replace(".", sDecimalSeperator);
+            txtbR4.Text = txtbR4.Text.Replace(".", sDecimalSeperator);
 
             double dUe, dUa, dR1, dR2, dR3, dR4;
             // Ue

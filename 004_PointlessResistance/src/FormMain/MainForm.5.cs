@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.ComponentModel;
@@ -241,7 +242,7 @@ namespace PointlessResistance.FormMain
 
             int iC2Start = 0;
             int iRechneeGesamt;
-            int iRechneeGesamtMalH;
+            long iRechneeGesamtMalH;
             // This estimates the number of pairs tried per branch, for the progress bar only.
             // Equal list sizes are treated as the triangular case n(n+1)/2, because the search
             // loop skips mirrored pairs when both resistors of a branch are searched. For example,
@@ -265,7 +266,8 @@ namespace PointlessResistance.FormMain
                 iRechneeGesamtMalH1 = listR3.Count * listR4.Count;
             }
 
-            iRechneeGesamtMalH = iRechneeGesamt * iRechneeGesamtMalH1;
+            // Counted in long: with E48 on all four resistors the product passes int's range.
+            iRechneeGesamtMalH = (long)iRechneeGesamt * iRechneeGesamtMalH1;
 
             // The estimate is capped at the display limit, because the search stops adding rows
             // once that limit is passed.
@@ -494,17 +496,19 @@ namespace PointlessResistance.FormMain
             double dR12w_max, dR12w_min, dR34w_max, dR34w_min;
             bool bOK = true;
 
-            txtbUe_teiler.Text = txtbUe_teiler.Text.Replace('.', ',');
-            txtbUa_teiler.Text = txtbUa_teiler.Text.Replace('.', ',');
-            txtbAbw_teiler.Text = txtbAbw_teiler.Text.Replace('.', ',');
-            txtbR1Fest_teiler.Text = txtbR1Fest_teiler.Text.Replace('.', ',');
-            txtbR2Fest_teiler.Text = txtbR2Fest_teiler.Text.Replace('.', ',');
-            txtbR3Fest_teiler.Text = txtbR3Fest_teiler.Text.Replace('.', ',');
-            txtbR4Fest_teiler.Text = txtbR4Fest_teiler.Text.Replace('.', ',');
-            txtbR12gesMax_teiler.Text = txtbR12gesMax_teiler.Text.Replace('.', ',');
-            txtbR12gesMin_teiler.Text = txtbR12gesMin_teiler.Text.Replace('.', ',');
-            txtbR34gesMax_teiler.Text = txtbR34gesMax_teiler.Text.Replace('.', ',');
-            txtbR34gesMin_teiler.Text = txtbR34gesMin_teiler.Text.Replace('.', ',');
+            // A point is read as the decimal separator in every culture, a comma only where it is one.
+            string sDecimalSeperator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+            txtbUe_teiler.Text = txtbUe_teiler.Text.Replace(".", sDecimalSeperator);
+            txtbUa_teiler.Text = txtbUa_teiler.Text.Replace(".", sDecimalSeperator);
+            txtbAbw_teiler.Text = txtbAbw_teiler.Text.Replace(".", sDecimalSeperator);
+            txtbR1Fest_teiler.Text = txtbR1Fest_teiler.Text.Replace(".", sDecimalSeperator);
+            txtbR2Fest_teiler.Text = txtbR2Fest_teiler.Text.Replace(".", sDecimalSeperator);
+            txtbR3Fest_teiler.Text = txtbR3Fest_teiler.Text.Replace(".", sDecimalSeperator);
+            txtbR4Fest_teiler.Text = txtbR4Fest_teiler.Text.Replace(".", sDecimalSeperator);
+            txtbR12gesMax_teiler.Text = txtbR12gesMax_teiler.Text.Replace(".", sDecimalSeperator);
+            txtbR12gesMin_teiler.Text = txtbR12gesMin_teiler.Text.Replace(".", sDecimalSeperator);
+            txtbR34gesMax_teiler.Text = txtbR34gesMax_teiler.Text.Replace(".", sDecimalSeperator);
+            txtbR34gesMin_teiler.Text = txtbR34gesMin_teiler.Text.Replace(".", sDecimalSeperator);
             try
             {
                 dUa = Convert.ToDouble(txtbUa_teiler.Text);
@@ -712,12 +716,11 @@ namespace PointlessResistance.FormMain
 
         /// <summary>
         /// Pressing Enter in an input field starts a search, just as the calculate button does. The
-        /// buttons are toggled and repainted before RunWorkerAsync, so a second start cannot be
-        /// triggered while the worker is busy.
+        /// disabled button does not stop the key, so Enter is ignored while the worker is busy.
         /// </summary>
         private void Calculate_Teiler_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Enter)
+            if (e.KeyCode == Keys.Enter && !bgrwTeiler.IsBusy)
             {
                 if (Calculate_teiler_OK())
                 {

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.ComponentModel;
 using System.Windows.Forms;
 using PR_Function;
@@ -298,10 +299,12 @@ namespace PointlessResistance.FormMain
 
             bool Ok = true;
 
-            txtbValue_parallel.Text    = txtbValue_parallel.Text.Replace('.', ',');
-            txtbToleranz_parallel.Text = txtbToleranz_parallel.Text.Replace('.', ',');
-            txtbR1Fest_parallel.Text   = txtbR1Fest_parallel.Text.Replace('.', ',');
-            txtbR2Fest_parallel.Text   = txtbR2Fest_parallel.Text.Replace('.', ',');
+            // A point is read as the decimal separator in every culture, a comma only where it is one.
+            string sDecimalSeperator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+            txtbValue_parallel.Text    = txtbValue_parallel.Text.Replace(".", sDecimalSeperator);
+            txtbToleranz_parallel.Text = txtbToleranz_parallel.Text.Replace(".", sDecimalSeperator);
+            txtbR1Fest_parallel.Text   = txtbR1Fest_parallel.Text.Replace(".", sDecimalSeperator);
+            txtbR2Fest_parallel.Text   = txtbR2Fest_parallel.Text.Replace(".", sDecimalSeperator);
 
             try { Value = StaticF.ResistorConvert(txtbValue_parallel.Text); }
             catch 
@@ -375,7 +378,8 @@ namespace PointlessResistance.FormMain
         /*---------------------------------------------------------------------------*/
         private void Calculate_Parallel_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Enter)
+            // Ignored while a search runs: the disabled Calculate button does not stop the key.
+            if (e.KeyCode == Keys.Enter && !bgrwParallel.IsBusy)
             {
                 // Enter in an input box starts the same sequence as the Calculate button.
                 if (Calculate_parallel_OK())

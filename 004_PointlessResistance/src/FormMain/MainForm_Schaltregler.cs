@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using System.ComponentModel;
 
@@ -43,7 +44,7 @@ namespace PointlessResistance.FormMain
             double dEingangSolution = 0;
             int iR1R2=0;
 
-            int iMax=0;
+            long iMax=0;
                         
             // Liste der zulässigen R1 erstellen
             if(true==rbtnR1Fest_Schaltregler.Checked){
@@ -265,8 +266,8 @@ namespace PointlessResistance.FormMain
             }
 
             // The total is the product of both pair counts, which can be large. For example, 55 *
-            // 55 = 3025.
-            iMax = iSuchen12 * iSuchen34;
+            // 55 = 3025, and with E48 on all four resistors it passes int's range, so it is a long.
+            iMax = (long)iSuchen12 * iSuchen34;
 
             if (iMax > m_iMaxAnzeige)
             {
@@ -603,19 +604,21 @@ namespace PointlessResistance.FormMain
             double dMinValueR3R4;
             bool bReturn = true;
 
-            txtbVref_Schaltregler.Text = txtbVref_Schaltregler.Text.Replace('.', ',');
-            txtbVout_Schaltregler.Text = txtbVout_Schaltregler.Text.Replace('.', ',');
-            txtbAbw_Schaltregler.Text = txtbAbw_Schaltregler.Text.Replace('.', ',');
+            // A point is read as the decimal separator in every culture, a comma only where it is one.
+            string sDecimalSeperator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+            txtbVref_Schaltregler.Text = txtbVref_Schaltregler.Text.Replace(".", sDecimalSeperator);
+            txtbVout_Schaltregler.Text = txtbVout_Schaltregler.Text.Replace(".", sDecimalSeperator);
+            txtbAbw_Schaltregler.Text = txtbAbw_Schaltregler.Text.Replace(".", sDecimalSeperator);
 
-            txtbR1Fest_Schaltregler.Text = txtbR1Fest_Schaltregler.Text.Replace('.', ',');
-            txtbR2Fest_Schaltregler.Text = txtbR2Fest_Schaltregler.Text.Replace('.', ',');
-            txtbR3Fest_Schaltregler.Text = txtbR3Fest_Schaltregler.Text.Replace('.', ',');
-            txtbR4Fest_Schaltregler.Text = txtbR4Fest_Schaltregler.Text.Replace('.', ',');
+            txtbR1Fest_Schaltregler.Text = txtbR1Fest_Schaltregler.Text.Replace(".", sDecimalSeperator);
+            txtbR2Fest_Schaltregler.Text = txtbR2Fest_Schaltregler.Text.Replace(".", sDecimalSeperator);
+            txtbR3Fest_Schaltregler.Text = txtbR3Fest_Schaltregler.Text.Replace(".", sDecimalSeperator);
+            txtbR4Fest_Schaltregler.Text = txtbR4Fest_Schaltregler.Text.Replace(".", sDecimalSeperator);
 
-            txtbR12gesMax_Schaltregler.Text = txtbR12gesMax_Schaltregler.Text.Replace('.', ',');
-            txtbR12gesMin_Schaltregler.Text = txtbR12gesMin_Schaltregler.Text.Replace('.', ',');
-            txtbR34gesMax_Schaltregler.Text = txtbR34gesMax_Schaltregler.Text.Replace('.', ',');
-            txtbR34gesMin_Schaltregler.Text = txtbR34gesMin_Schaltregler.Text.Replace('.', ',');
+            txtbR12gesMax_Schaltregler.Text = txtbR12gesMax_Schaltregler.Text.Replace(".", sDecimalSeperator);
+            txtbR12gesMin_Schaltregler.Text = txtbR12gesMin_Schaltregler.Text.Replace(".", sDecimalSeperator);
+            txtbR34gesMax_Schaltregler.Text = txtbR34gesMax_Schaltregler.Text.Replace(".", sDecimalSeperator);
+            txtbR34gesMin_Schaltregler.Text = txtbR34gesMin_Schaltregler.Text.Replace(".", sDecimalSeperator);
 
 
             try
@@ -806,11 +809,12 @@ namespace PointlessResistance.FormMain
         }
         
         /// <summary>
-        /// Starts the calculation with the Return key, but only after the inputs are validated.
+        /// Starts the calculation with the Return key, but only after the inputs are validated and
+        /// not while a calculation is still running.
         /// </summary>
         private void Calculate_Schaltregler_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return)
+            if (e.KeyCode == Keys.Return && !bgrwSchaltregler.IsBusy)
             {
                 if (Calculate_Schaltregler_OK())
                 {

@@ -3,7 +3,8 @@ using System.Configuration;
 namespace PointlessResistance.FormMain
 {
     /// <summary>
-    /// The inputs of the switching-regulator tab, saved when the window closes.
+    /// The inputs of the switching-regulator tab, saved when the window closes. Decimal
+    /// defaults are written with a point, which the input check reads in every culture.
     /// </summary>
     internal sealed class Settings_Schaltregler : ApplicationSettingsBase
     {
@@ -17,7 +18,7 @@ namespace PointlessResistance.FormMain
         [UserScopedSetting, DefaultSettingValue("5")]
         public string txtbVout_Schaltregler { get { return (string)this["txtbVout_Schaltregler"]; } set { this["txtbVout_Schaltregler"] = value; } }
 
-        [UserScopedSetting, DefaultSettingValue("1,25")]
+        [UserScopedSetting, DefaultSettingValue("1.25")]
         public string txtbVref_Schaltregler { get { return (string)this["txtbVref_Schaltregler"]; } set { this["txtbVref_Schaltregler"] = value; } }
 
         [UserScopedSetting, DefaultSettingValue("1")]
@@ -77,7 +78,7 @@ namespace PointlessResistance.FormMain
         [UserScopedSetting, DefaultSettingValue("False")]
         public bool rbtnR3Fest_Schaltregler { get { return (bool)this["rbtnR3Fest_Schaltregler"]; } set { this["rbtnR3Fest_Schaltregler"] = value; } }
 
-        [UserScopedSetting, DefaultSettingValue("3,3k")]
+        [UserScopedSetting, DefaultSettingValue("3.3k")]
         public string txtbR3Fest_Schaltregler { get { return (string)this["txtbR3Fest_Schaltregler"]; } set { this["txtbR3Fest_Schaltregler"] = value; } }
 
         [UserScopedSetting, DefaultSettingValue("False")]

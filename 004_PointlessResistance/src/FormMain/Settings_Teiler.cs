@@ -3,7 +3,8 @@ using System.Configuration;
 namespace PointlessResistance.FormMain
 {
     /// <summary>
-    /// The inputs of the voltage-divider tab, saved when the window closes.
+    /// The inputs of the voltage-divider tab, saved when the window closes. Decimal
+    /// defaults are written with a point, which the input check reads in every culture.
     /// </summary>
     internal sealed class Settings_Teiler : ApplicationSettingsBase
     {
@@ -17,7 +18,7 @@ namespace PointlessResistance.FormMain
         [UserScopedSetting, DefaultSettingValue("12")]
         public string txtbUe_teiler { get { return (string)this["txtbUe_teiler"]; } set { this["txtbUe_teiler"] = value; } }
 
-        [UserScopedSetting, DefaultSettingValue("3,3")]
+        [UserScopedSetting, DefaultSettingValue("3.3")]
         public string txtbUa_teiler { get { return (string)this["txtbUa_teiler"]; } set { this["txtbUa_teiler"] = value; } }
 
         [UserScopedSetting, DefaultSettingValue("1")]
