@@ -343,7 +343,7 @@ namespace PointlessResistance.FormMain
                 }
             }
 
-            if (Value < 0)
+            if (Value <= 0)
             {
                 MessageBox.Show(Resource.sErrorRSearchbigger0, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Ok = false;

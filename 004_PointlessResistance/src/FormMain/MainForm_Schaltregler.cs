@@ -773,9 +773,9 @@ namespace PointlessResistance.FormMain
                 MessageBox.Show(Resource.sErrorVoutbigger0, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 bReturn = false;
             }
-            // The deviation must lie in (0, 100]. Zero would make the window empty, and values of
+            // The deviation must lie in (0, 100). Zero would make the window empty, and values of
             // 100 or more would make 1 - dAbw/100 zero or negative.
-            if (dAbw > 100.0f || dAbw <= 0.0f)
+            if (dAbw >= 100.0f || dAbw <= 0.0f)
             {
                 MessageBox.Show(Resource.sErrorDiffBetween100and0, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 bReturn = false;
