@@ -21,7 +21,8 @@ namespace BelvaTra {
                     webRequest.PreAuthenticate = true;
                     webRequest.Credentials = networkCredential;
                 }
-                WebResponse webResponse = webRequest.GetResponse();
+                // Disposed when the block ends, also when reading the body throws.
+                using WebResponse webResponse = webRequest.GetResponse();
                 Encoding encoding = Encoding.GetEncoding("utf-8");
                 StreamReader streamReader = new StreamReader(webResponse.GetResponseStream(), encoding);
                 StringBuilder stringBuilder = new StringBuilder();
@@ -35,7 +36,6 @@ namespace BelvaTra {
                 }
 
                 text = stringBuilder.ToString();
-                webResponse.Close();
             }
             catch (Exception ex) {
                 // Only the message survives; the original exception type and stack trace are lost

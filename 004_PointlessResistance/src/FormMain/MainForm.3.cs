@@ -44,7 +44,7 @@ namespace PointlessResistance.FormMain
         private void pdTabelle_PrintPage(object sender, PrintPageEventArgs e)
         {
             string sText = string.Empty;
-            StringFormat sfFormat = new StringFormat(StringFormatFlags.LineLimit);
+            using StringFormat sfFormat = new StringFormat(StringFormatFlags.LineLimit);
             Rectangle rectPage = new Rectangle(m_iPageLeft, m_iPageTop, m_iPageWidth, m_iPageHeight);
 
             // Kopfzeilen je nach Tab
@@ -121,8 +121,8 @@ namespace PointlessResistance.FormMain
 
             // LineLimit draws only whole lines that fit in the rectangle, so a partly visible last
             // line is left out.
-            e.Graphics.DrawString(sText, m_ftPrinterText, Brushes.Black, rectPage, sfFormat);
             e.Graphics.TextRenderingHint = TextRenderingHint.AntiAlias;
+            e.Graphics.DrawString(sText, m_ftPrinterText, Brushes.Black, rectPage, sfFormat);
 
             // PrintPage is raised again for as long as HasMorePages is true.
             if (m_iMaxPageNumber != m_iPageNumber)

@@ -156,7 +156,7 @@ namespace PointlessResistance.Gui
           {
             actFileName = resisoFiles[i].FullName;
             lineCount = 0;
-            StreamReader sr = new StreamReader (resisoFiles[i].FullName);
+            using StreamReader sr = new StreamReader (resisoFiles[i].FullName);
             // Windows line endings are normalised first so Split('\n') leaves no trailing '\r'.
             // Without this the header comparison below would fail for CRLF files.
             String[] lines = sr.ReadToEnd ().Replace ("\r\n", "\n").Split ('\n');
@@ -605,7 +605,7 @@ namespace PointlessResistance.Gui
       if (m_lsLinesToPrint != null)
       {
         String pageText = "";
-        StringFormat format = new StringFormat (StringFormatFlags.LineLimit);
+        using StringFormat format = new StringFormat (StringFormatFlags.LineLimit);
         Rectangle printArea = new Rectangle (m_iPageLeft, m_iPageTop, m_iPageWidth, m_iPageHeight);
 
         //two lines are reserved for the page footer
@@ -623,8 +623,8 @@ namespace PointlessResistance.Gui
         // PadLeft(120) right-aligns the page number in the monospaced font.
         pageText += (Language.Page + " " + m_iPageNumber.ToString () + "/" + m_iMaxPageNumber.ToString ()).PadLeft (120);
 
-        e.Graphics.DrawString (pageText, m_ftPrinterText, Brushes.Black, printArea, format);
         e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+        e.Graphics.DrawString (pageText, m_ftPrinterText, Brushes.Black, printArea, format);
 
         // When the last page is done, the page number goes back to -1. As in EndPrint and a
         // cancelled BeginPrint, -1 means no print job is running.
