@@ -4,7 +4,7 @@ namespace PointlessResistance.FormMain
     {
         /// <summary>
         /// Creates and lays out the window's controls and wires their events. The fields are
-        /// declared in MainForm.Felder.cs, Dispose is in MainForm.6.cs.
+        /// declared in MainForm.Felder.cs, Dispose is in MainForm.Parallel.cs.
         /// </summary>
         private void InitializeComponent()
         {
