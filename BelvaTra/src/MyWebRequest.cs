@@ -17,14 +17,12 @@ namespace BelvaTra {
                 // Credentials are attached when either value is non-null, so a user name alone
                 // still sends a credential with a null password.
                 if (username!=null || password!=null) {
-                    NetworkCredential networkCredential = new NetworkCredential(username, password);
                     webRequest.PreAuthenticate = true;
-                    webRequest.Credentials = networkCredential;
+                    webRequest.Credentials = new NetworkCredential(username, password);
                 }
                 // Disposed when the block ends, also when reading the body throws.
                 using WebResponse webResponse = webRequest.GetResponse();
-                Encoding encoding = Encoding.GetEncoding("utf-8");
-                StreamReader streamReader = new StreamReader(webResponse.GetResponseStream(), encoding);
+                StreamReader streamReader = new StreamReader(webResponse.GetResponseStream(), Encoding.GetEncoding("utf-8"));
                 StringBuilder stringBuilder = new StringBuilder();
                 string line;
                 // ReadLine strips "\n", "\r" or "\r\n", so "a\r\nb" becomes "ab" or "a\r\nb\r\n".
@@ -43,7 +41,7 @@ namespace BelvaTra {
                 throw new Exception(ex.Message);
             }
 
-            return text.ToString();
+            return text;
         }
 
         public static string GetUrlResponse(string url, string username, string password) {

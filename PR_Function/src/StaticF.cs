@@ -42,9 +42,7 @@ namespace PR_Function
                 sValue = sValue.Remove(sValue.IndexOf('k'));
             }
 
-            double dResult = Convert.ToDouble(sValue) * dMultiple;
-
-            return dResult;
+            return Convert.ToDouble(sValue) * dMultiple;
         }
 
         public static double ToDouble(this string sValue)

@@ -99,11 +99,8 @@ namespace PR_Resistor
 
 		private int InternalCompare(Resistor wi)
 		{
-			double val1, val2;
-			val1 = m_dValue;
-			val2 = wi.Value;
 			// Orders by value only. Tolerance and series play no part in sorting.
-			return val1.CompareTo(val2);
+			return m_dValue.CompareTo(wi.Value);
 		}
 
 		#region overrides
@@ -310,7 +307,7 @@ namespace PR_Resistor
 					double d = Math.Pow(10 ,(double)j/(double)(int)eE_Reihe);
 					// E_48 and E_96 are rounded to two decimals with no correction. The smaller
 					// series get shifted first and then rounded to one decimal.
-					if ((int)eE_Reihe >= 48)
+					if (eE_Reihe >= E_REIHE.E_48)
 						d = Math.Round(d,2);
 					else
 					{

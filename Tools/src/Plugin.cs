@@ -32,8 +32,7 @@ namespace Tools
         {
             // Each call opens a new independent window without waiting for it to close, so Ok is
             // returned right away.
-            Main a = new Main();
-            a.Show();
+            new Main().Show();
             return PointlessResistanceInterface.PluginReturn.Ok;
         }
 

@@ -40,17 +40,17 @@ namespace BelvaTra.BugReport.Class {
                 label.SetBounds(12, 12, 396, 34);
                 label.Text = m_ApplicationInfo + "\r\nDescribe the bug or the feature you wish:";
 
-                TextBox text = new TextBox();
-                text.SetBounds(12, 50, 396, 190);
-                text.Multiline = true;
-                text.ScrollBars = ScrollBars.Vertical;
+                TextBox textBox = new TextBox();
+                textBox.SetBounds(12, 50, 396, 190);
+                textBox.Multiline = true;
+                textBox.ScrollBars = ScrollBars.Vertical;
 
                 Button send = new Button();
                 send.SetBounds(232, 252, 85, 26);
                 send.Text = "Send";
                 send.Click += delegate {
                     form.Cursor = Cursors.WaitCursor;
-                    result = Send(text.Text);
+                    result = Send(textBox.Text);
                     form.Close();
                 };
 
@@ -59,7 +59,7 @@ namespace BelvaTra.BugReport.Class {
                 cancel.Text = "Cancel";
                 cancel.DialogResult = DialogResult.Cancel;
 
-                form.Controls.AddRange(new Control[] { label, text, send, cancel });
+                form.Controls.AddRange(new Control[] { label, textBox, send, cancel });
                 form.CancelButton = cancel;
                 form.ShowDialog();
             }
