@@ -149,14 +149,14 @@ namespace PointlessResistance.Gui
         int lineCount = 0;
         String actFileName = @"no files found";
 
-        FileInfo[] resisoFiles = di.GetFiles (@"*.csv");
+        FileInfo[] resistorFiles = di.GetFiles (@"*.csv");
         try
         {
-          for (int i = 0; i < resisoFiles.Length; i++)
+          for (int i = 0; i < resistorFiles.Length; i++)
           {
-            actFileName = resisoFiles[i].FullName;
+            actFileName = resistorFiles[i].FullName;
             lineCount = 0;
-            using StreamReader sr = new StreamReader (resisoFiles[i].FullName);
+            using StreamReader sr = new StreamReader (resistorFiles[i].FullName);
             // Windows line endings are normalised first so Split('\n') leaves no trailing '\r'.
             // Without this the header comparison below would fail for CRLF files.
             String[] lines = sr.ReadToEnd ().Replace ("\r\n", "\n").Split ('\n');
@@ -216,8 +216,7 @@ namespace PointlessResistance.Gui
       {
         try
         {
-          var assembly = Assembly.GetExecutingAssembly ();
-          var updater = new Update (assembly, Properties.Settings.Default.update_server);
+          var updater = new Update (Assembly.GetExecutingAssembly (), Properties.Settings.Default.update_server);
           if (bManual)
           {
             updater.ShowUpdateForm ();
@@ -263,8 +262,7 @@ namespace PointlessResistance.Gui
       {
         // AutoUpdate is -1 until the user has answered once. The answer is saved as 1 or 0, so the
         // question appears only on first start.
-        string updatingQuestion = Language.SearchForUpdates;
-        if (MessageBox.Show (updatingQuestion, "INFO", MessageBoxButtons.YesNo,
+        if (MessageBox.Show (Language.SearchForUpdates, "INFO", MessageBoxButtons.YesNo,
           MessageBoxIcon.Information) == DialogResult.Yes)
         {
           m_Settings.AutoUpdate = 1;
@@ -464,17 +462,17 @@ namespace PointlessResistance.Gui
         {
           try
           {
-            var Plugin_DLL = Assembly.LoadFrom (plugins[i].FullName);
+            var pluginAssembly = Assembly.LoadFrom (plugins[i].FullName);
 
-            foreach (Type Plugin in Plugin_DLL.GetExportedTypes ())
+            foreach (Type pluginType in pluginAssembly.GetExportedTypes ())
             {
               // Every exported type assignable to IPlugin is instantiated, so it needs a public
               // parameterless constructor. A failing DLL is reported, and loading continues with
               // the next one.
-              if (typeof (IPlugin).IsAssignableFrom (Plugin))
+              if (typeof (IPlugin).IsAssignableFrom (pluginType))
               {
-                Log.Debug ("added the plugin: {0}", Plugin.Assembly.FullName);
-                m_Plugins.Add ((IPlugin)Activator.CreateInstance (Plugin));
+                Log.Debug ("added the plugin: {0}", pluginType.Assembly.FullName);
+                m_Plugins.Add ((IPlugin)Activator.CreateInstance (pluginType));
               }
             }
           }
