@@ -14,11 +14,11 @@ namespace PointlessResistance.FormMain
         private List<PointlessResistanceInterface.IPlugin> m_Plugins;
 
         // Widerstandsreihen
-        private PR_Resistor.ResistorCollection m_WidListeE6;
         /// <summary>
         /// One collection of standard values for each E series. The search uses the series that are
         /// ticked in each tab.
         /// </summary>
+        private PR_Resistor.ResistorCollection m_WidListeE6;
         private PR_Resistor.ResistorCollection m_WidListeE12;
         private PR_Resistor.ResistorCollection m_WidListeE24;
         private PR_Resistor.ResistorCollection m_WidListeE48;

@@ -121,7 +121,7 @@ namespace PointlessResistance.FormMain
         /*---------------------------------------------------------------------------*/
         private ListView Calculate_Parallel(System.ComponentModel.BackgroundWorker worker, DoWorkEventArgs e)
         {
-            ListView listView1 = new ListView();
+            ListView resultList = new ListView();
 
             ResistorCollection WidListeR1 = new ResistorCollection();
             ResistorCollection WidListeR2 = new ResistorCollection();
@@ -131,8 +131,8 @@ namespace PointlessResistance.FormMain
             double Min;
             double Max;
             double Diff;
-            double Value2;
-            double Tol2;
+            double FixedValue;
+            double Tol;
 
             int iListCount = 0;
 
@@ -140,19 +140,19 @@ namespace PointlessResistance.FormMain
             // defaults used during validation.
             try { Value = StaticF.ResistorConvert(txtbValue_parallel.Text); }
             catch { Value = 1000; }
-            try { Tol2 = Convert.ToDouble(txtbToleranz_parallel.Text); }
-            catch { Tol2 = 2; }
+            try { Tol = Convert.ToDouble(txtbToleranz_parallel.Text); }
+            catch { Tol = 2; }
             // Tolerance band around the target. For example, 1000 at 2 % gives Min 980 and Max
             // 1020. The comparison below is strict, so values exactly on a bound are not listed.
-            Min = Value * (1 - (Tol2 / 100));
-            Max = Value * (1 + (Tol2 / 100));
+            Min = Value * (1 - (Tol / 100));
+            Max = Value * (1 + (Tol / 100));
 
 
             // Widerstände ->R1 -->
             if (rbtnR1Fest_parallel.Checked)
             {
-                Value2 = StaticF.ResistorConvert(txtbR1Fest_parallel.Text);
-                WidListeR1.Add(new Resistor(Value2, 1, 0));
+                FixedValue = StaticF.ResistorConvert(txtbR1Fest_parallel.Text);
+                WidListeR1.Add(new Resistor(FixedValue, 1, 0));
             }
             else
             {
@@ -180,8 +180,8 @@ namespace PointlessResistance.FormMain
 
             if (rbtnR2Fest_parallel.Checked)
             {
-                Value2 = StaticF.ResistorConvert(txtbR2Fest_parallel.Text);
-                WidListeR2.Add(new Resistor(Value2, 1, 0));
+                FixedValue = StaticF.ResistorConvert(txtbR2Fest_parallel.Text);
+                WidListeR2.Add(new Resistor(FixedValue, 1, 0));
             }
             else
             {
@@ -223,9 +223,8 @@ namespace PointlessResistance.FormMain
                 iFullCount = m_iMaxAnzeige;
 
 
-            int progPercent;
-            int n;
-            for (int R1 = 0; R1 < WidListeR1.Count; R1++)
+            int iR2Start;
+            for (int iR1 = 0; iR1 < WidListeR1.Count; iR1++)
             {
                 // Cancellation is checked once per outer row, so a cancel takes effect after at
                 // most one full inner loop.
@@ -238,14 +237,14 @@ namespace PointlessResistance.FormMain
                 // pair appears only once. R1 || R2 equals R2 || R1. Equal pairs (R1 == R2) are
                 // still included.
                 if (rbtnR1Suchen_parallel.Checked&rbtnR2Suchen_parallel.Checked)
-	               n=R1;
+	               iR2Start=iR1;
                 else
-                    n=0;
-                for (int R2 = n; R2 < WidListeR2.Count; R2++)
+                    iR2Start=0;
+                for (int iR2 = iR2Start; iR2 < WidListeR2.Count; iR2++)
                 {
                     // Parallel combination R1*R2/(R1+R2). For example, 1000 and 1000 give 500, and
                     // 1000 and 1500 give 600.
-                    ResultValue = WidListeR1[R1].Value * WidListeR2[R2].Value / (WidListeR1[R1].Value + WidListeR2[R2].Value);
+                    ResultValue = WidListeR1[iR1].Value * WidListeR2[iR2].Value / (WidListeR1[iR1].Value + WidListeR2[iR2].Value);
 
                     // Deviation in percent of the target. For example, a result of 495 against a
                     // target of 500 gives (495 - 500) * 100 / 500 = -1.
@@ -257,35 +256,34 @@ namespace PointlessResistance.FormMain
                         // can hold up to m_iMaxAnzeige + 1 items before returning. The completed
                         // handler copies at most m_iMaxAnzeige of them.
                         if (iListCount++ > m_iMaxAnzeige)
-                            return listView1;
+                            return resultList;
 
                         // Calculation progress covers only 0 to 50 %. The second half is filled
                         // while the results are copied into the visible list. For example, 50 hits
                         // of 100 expected report 25.
-                        progPercent = Convert.ToInt16(100 * Convert.ToDouble(iListCount) / Convert.ToDouble(iFullCount)/2);
-                        worker.ReportProgress(progPercent);
+                        worker.ReportProgress(Convert.ToInt16(100 * Convert.ToDouble(iListCount) / Convert.ToDouble(iFullCount)/2));
 
                         string sReihe1, sReihe2;
                         // Reihe 0 is labelled "constant". Any other value is shown as the series
                         // name, for example E24.
-                        if (WidListeR1[R1].Reihe == 0)
+                        if (WidListeR1[iR1].Reihe == 0)
                             sReihe1 = "constant";
                         else
-                            sReihe1 = "E" + WidListeR1[R1].Reihe;
-                        if (WidListeR2[R2].Reihe == 0)
+                            sReihe1 = "E" + WidListeR1[iR1].Reihe;
+                        if (WidListeR2[iR2].Reihe == 0)
                             sReihe2 = "constant";
                         else
-                            sReihe2 = "E" + WidListeR2[R2].Reihe;
-                        listView1.Items.Add(new ListViewItem(new string[] {ResultValue.ToString("f4"),
+                            sReihe2 = "E" + WidListeR2[iR2].Reihe;
+                        resultList.Items.Add(new ListViewItem(new string[] {ResultValue.ToString("f4"),
                                                                            Diff.ToString("f4"),
-                                                                           WidListeR1[R1].sValue,
+                                                                           WidListeR1[iR1].sValue,
                                                                            sReihe1,
-                                                                           WidListeR2[R2].sValue,
+                                                                           WidListeR2[iR2].sValue,
                                                                            sReihe2 }));
                     }
                 }
             }
-            return listView1;
+            return resultList;
         }
         /*---------------------------------------------------------------------------*/
         /*  Parallel Angaben Parallel prüfen                                         */

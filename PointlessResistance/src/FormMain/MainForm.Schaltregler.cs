@@ -34,15 +34,15 @@ namespace PointlessResistance.FormMain
             double dMinValueR3R4 = StaticF.ResistorConvert(txtbR34gesMin_Schaltregler.Text);
             
             // min und max Output bestimmen
-            double dVoutMin = dVout / (dVref * (1 + dAbw / 100));
+            double dRatioMin = dVout / (dVref * (1 + dAbw / 100));
             // Bounds on the divider ratio Vout/Vref, not on a voltage. For Vout 12, Vref 3.3 and 1
             // % the target ratio is 3.636, and the bounds are 12/(3.3*1.01) = 3.600 and
             // 12/(3.3*0.99) = 3.673.
-            double dVoutMax = dVout / (dVref * (1 - dAbw / 100));
+            double dRatioMax = dVout / (dVref * (1 - dAbw / 100));
             
             double dVoutSolution = 0;
             double dEingangSolution = 0;
-            int iR1R2=0;
+            int iListCount=0;
 
             long iMax=0;
                         
@@ -275,7 +275,7 @@ namespace PointlessResistance.FormMain
             }
 
             // Ausgangsschleife R1
-            for (int iOut = 0; iOut < R1.Count; iOut++)
+            for (int iR1 = 0; iR1 < R1.Count; iR1++)
             {
                 // Cancellation is polled at every loop level. Setting e.Cancel and returning null
                 // lets the completed handler report cancellation without touching Result.
@@ -288,16 +288,16 @@ namespace PointlessResistance.FormMain
                 if ((rbtnR1Suchen_Schaltregler.Checked) && (rbtnR2Suchen_Schaltregler.Checked))
                 {
                     // R1 || R2 is symmetric, so when both come from the same search list the inner
-                    // loop starts at iOut. This skips swapped duplicates but still allows R1 ==
+                    // loop starts at iR1. This skips swapped duplicates but still allows R1 ==
                     // R2.
-                    iStart = iOut;
+                    iStart = iR1;
                 }
                 else
                 {
                     iStart = 0;
                 }
                 // Schleife R2
-                for (int iIn1 = iStart; iIn1 < R2.Count; iIn1++)
+                for (int iR2 = iStart; iR2 < R2.Count; iR2++)
                 {
                     if (worker.CancellationPending)
                     {
@@ -307,7 +307,7 @@ namespace PointlessResistance.FormMain
                     // R2 Parallel R1 berechnen
                     if (true == rbtnR2NichtVerwenden_Schaltregler.Checked)
                     {
-                        dR12ges = R1[iOut].Value;
+                        dR12ges = R1[iR1].Value;
                         
                     }
                     else
@@ -315,7 +315,7 @@ namespace PointlessResistance.FormMain
                         // Parallel combination of R1 and R2. For example, 10k with 10k gives 5k,
                         // and 10k with 40k gives 8k. The result is always below the smaller of the
                         // two.
-                        dR12ges = R1[iOut].Value * R2[iIn1].Value / (R1[iOut].Value + R2[iIn1].Value);
+                        dR12ges = R1[iR1].Value * R2[iR2].Value / (R1[iR1].Value + R2[iR2].Value);
                     }
 
                     // Pairs outside the allowed total resistance are rejected before the inner
@@ -323,7 +323,7 @@ namespace PointlessResistance.FormMain
                     if ((dR12ges >= dMinValueR1R2) && (dR12ges <= dMaxValueR1R2))
                     {
                         // Schleife R3
-                        for (int iOut2 = 0; iOut2 < R3.Count; iOut2++)
+                        for (int iR3 = 0; iR3 < R3.Count; iR3++)
                         {
                             if (worker.CancellationPending)
                             {
@@ -335,14 +335,14 @@ namespace PointlessResistance.FormMain
                             {
                                 // Same reasoning as for R1/R2: R3 || R4 is symmetric, so swapped
                                 // duplicates are skipped when both are searched.
-                                iStart2 = iOut2;
+                                iStart2 = iR3;
                             }
                             else
                             {
                                 iStart2 = 0;
                             }
                             // Schleife R4
-                            for (int iIn2 = iStart2; iIn2 < R4.Count; iIn2++)
+                            for (int iR4 = iStart2; iR4 < R4.Count; iR4++)
                             {
                                 if (worker.CancellationPending)
                                 {
@@ -352,12 +352,12 @@ namespace PointlessResistance.FormMain
                                 // R4 Parallel R3 berechnen
                                 if (true == rbtnR4NichtVerwenden_Schaltregler.Checked)
                                 {
-                                    dR34ges = R3[iOut2].Value;
+                                    dR34ges = R3[iR3].Value;
                                     
                                 }
                                 else
                                 {
-                                    dR34ges = R3[iOut2].Value * R4[iIn2].Value / (R3[iOut2].Value + R4[iIn2].Value);
+                                    dR34ges = R3[iR3].Value * R4[iR4].Value / (R3[iR3].Value + R4[iR4].Value);
                                 }
 
                                 // Same range filter for R3 || R4 before any ratio is computed.
@@ -377,14 +377,14 @@ namespace PointlessResistance.FormMain
 
 
                                     // überprüfe ob mögliche Kombination
-                                    if ((dEingangSolution < dVoutMax) && (dEingangSolution > dVoutMin))
+                                    if ((dEingangSolution < dRatioMax) && (dEingangSolution > dRatioMin))
                                     {
                                         // Nur eingeben, wenn noch nicht zu viele
-                                        if (iR1R2++ <= m_iMaxAnzeige)
+                                        if (iListCount++ <= m_iMaxAnzeige)
                                         {
                                             // Werte in Listeview schreiben
                                             // Progress skalieren
-                                            iProgress = System.Convert.ToInt16((((100 * Convert.ToDouble(iR1R2)) / Convert.ToDouble(iMax))) / 2);
+                                            iProgress = System.Convert.ToInt16((((100 * Convert.ToDouble(iListCount)) / Convert.ToDouble(iMax))) / 2);
                                             // Fortschritt melden
                                             worker.ReportProgress(iProgress);
 
@@ -396,7 +396,7 @@ namespace PointlessResistance.FormMain
                                             if (Properties.Settings.Default.fb_to_gnd)
                                             {
                                                 dVoutSolution = dVref * (1.0 + dR12ges / dR34ges);
-                                                string r1rs, r1ss, r2rs, r2ss;
+                                                string sReihe1, sReihe2, sReihe3, sReihe4;
                                                 // Deviation in percent from the requested Vout. For
                                                 // example, 12.06 V against 12 V gives +0.5.
                                                 double dAbwSolution = (((dVoutSolution * 100.0) / dVout) - 100.0);
@@ -405,68 +405,68 @@ namespace PointlessResistance.FormMain
                                                 // Worst case high: R3/R4 at their lower tolerance
                                                 // limit and R1/R2 at their upper limit. With R1/R2
                                                 // in the numerator this gives the largest output.
-                                                dR34ges = ((((-R3[iOut2].Toleranze / 100.0f) + 1.0f) * R3[iOut2].Value)
-                                                        * ((-R4[iIn2].Toleranze / 100.0f) + 1.0f) * R4[iIn2].Value)
-                                                        / (((-R3[iOut2].Toleranze / 100.0f) + 1.0f) * R3[iOut2].Value
-                                                        + ((-R4[iIn2].Toleranze / 100.0f) + 1.0f) * R4[iIn2].Value);
+                                                dR34ges = ((((-R3[iR3].Toleranze / 100.0f) + 1.0f) * R3[iR3].Value)
+                                                        * ((-R4[iR4].Toleranze / 100.0f) + 1.0f) * R4[iR4].Value)
+                                                        / (((-R3[iR3].Toleranze / 100.0f) + 1.0f) * R3[iR3].Value
+                                                        + ((-R4[iR4].Toleranze / 100.0f) + 1.0f) * R4[iR4].Value);
 
-                                                dR12ges = (((R1[iOut].Toleranze / 100.0f) + 1.0f) * R1[iOut].Value)
-                                                        * ((R2[iIn1].Toleranze / 100.0f) + 1.0f) * R2[iIn1].Value
-                                                        / (((R1[iOut].Toleranze / 100.0f) + 1.0f) * R1[iOut].Value
-                                                        + ((R2[iIn1].Toleranze / 100.0f) + 1.0f) * R2[iIn1].Value);
+                                                dR12ges = (((R1[iR1].Toleranze / 100.0f) + 1.0f) * R1[iR1].Value)
+                                                        * ((R2[iR2].Toleranze / 100.0f) + 1.0f) * R2[iR2].Value
+                                                        / (((R1[iR1].Toleranze / 100.0f) + 1.0f) * R1[iR1].Value
+                                                        + ((R2[iR2].Toleranze / 100.0f) + 1.0f) * R2[iR2].Value);
 
-                                                double dVoutSolutionWC = dVref * (1.0 + dR12ges / dR34ges);
+                                                double dVoutWorstMax = dVref * (1.0 + dR12ges / dR34ges);
 
                                                 // Worst case low: R3/R4 at their upper limit and
                                                 // R1/R2 at their lower limit.
-                                                dR34ges = (((R3[iOut2].Toleranze / 100.0f) + 1.0f) * R3[iOut2].Value)
-                                                        * ((R4[iIn2].Toleranze / 100.0f) + 1.0f) * R4[iIn2].Value
-                                                        / (((R3[iOut2].Toleranze / 100.0f) + 1.0f) * R3[iOut2].Value
-                                                        +  ((R4[iIn2].Toleranze / 100.0f) + 1.0f) * R4[iIn2].Value);
+                                                dR34ges = (((R3[iR3].Toleranze / 100.0f) + 1.0f) * R3[iR3].Value)
+                                                        * ((R4[iR4].Toleranze / 100.0f) + 1.0f) * R4[iR4].Value
+                                                        / (((R3[iR3].Toleranze / 100.0f) + 1.0f) * R3[iR3].Value
+                                                        +  ((R4[iR4].Toleranze / 100.0f) + 1.0f) * R4[iR4].Value);
 
-                                                dR12ges = ((((-R1[iOut].Toleranze / 100.0f) + 1.0f) * R1[iOut].Value)
-                                                        * ((-R2[iIn1].Toleranze / 100.0f) + 1.0f) * R2[iIn1].Value)
-                                                        / (((-R1[iOut].Toleranze / 100.0f) + 1.0f) * R1[iOut].Value
-                                                        +  ((-R2[iIn1].Toleranze / 100.0f) + 1.0f) * R2[iIn1].Value);
+                                                dR12ges = ((((-R1[iR1].Toleranze / 100.0f) + 1.0f) * R1[iR1].Value)
+                                                        * ((-R2[iR2].Toleranze / 100.0f) + 1.0f) * R2[iR2].Value)
+                                                        / (((-R1[iR1].Toleranze / 100.0f) + 1.0f) * R1[iR1].Value
+                                                        +  ((-R2[iR2].Toleranze / 100.0f) + 1.0f) * R2[iR2].Value);
 
-                                                double dVoutSolutionWC2 = dVref * (1.0 + dR12ges / dR34ges);
+                                                double dVoutWorstMin = dVref * (1.0 + dR12ges / dR34ges);
 
-                                                string sOut = R1[iOut].sValue;
-                                                if (0 == R1[iOut].Reihe)
+                                                string sR1 = R1[iR1].sValue;
+                                                if (0 == R1[iR1].Reihe)
                                                 {
-                                                    r1rs = "constant";
+                                                    sReihe1 = "constant";
                                                 }
                                                 else
                                                 {
-                                                    r1rs = "E" + R1[iOut].Reihe;
+                                                    sReihe1 = "E" + R1[iR1].Reihe;
                                                 }
-                                                string sIn1 = R2[iIn1].sValue;
-                                                if (0 == R2[iIn1].Reihe)
+                                                string sR2 = R2[iR2].sValue;
+                                                if (0 == R2[iR2].Reihe)
                                                 {
-                                                    r1ss = "constant";
+                                                    sReihe2 = "constant";
                                                 }
                                                 else
                                                 {
-                                                    r1ss = "E" + R2[iIn1].Reihe;
+                                                    sReihe2 = "E" + R2[iR2].Reihe;
                                                 }
 
-                                                string sOut2 = R3[iOut2].sValue;
-                                                if (0 == R3[iOut2].Reihe)
+                                                string sR3 = R3[iR3].sValue;
+                                                if (0 == R3[iR3].Reihe)
                                                 {
-                                                    r2rs = "constant";
+                                                    sReihe3 = "constant";
                                                 }
                                                 else
                                                 {
-                                                    r2rs = "E" + R3[iOut2].Reihe;
+                                                    sReihe3 = "E" + R3[iR3].Reihe;
                                                 }
-                                                string sIn2 = R4[iIn2].sValue;
-                                                if (0 == R4[iIn2].Reihe)
+                                                string sR4 = R4[iR4].sValue;
+                                                if (0 == R4[iR4].Reihe)
                                                 {
-                                                    r2ss = "constant";
+                                                    sReihe4 = "constant";
                                                 }
                                                 else
                                                 {
-                                                    r2ss = "E" + R4[iIn2].Reihe;
+                                                    sReihe4 = "E" + R4[iR4].Reihe;
                                                 }
 
                                                 // The column order must match
@@ -476,16 +476,16 @@ namespace PointlessResistance.FormMain
                                                 lsvReturn.Items.Add(new ListViewItem(new String[11] { 
                                                                 dVoutSolution.ToString("f4"),
                                                                 dAbwSolution.ToString("f6"),
-                                                                dVoutSolutionWC2.ToString("f4")+" ... "+dVoutSolutionWC.ToString("f4"),
-                                                                sOut,r1rs,
-                                                                sIn1,r1ss,
-                                                                sOut2,r2rs,
-                                                                sIn2,r2ss}));
+                                                                dVoutWorstMin.ToString("f4")+" ... "+dVoutWorstMax.ToString("f4"),
+                                                                sR1,sReihe1,
+                                                                sR2,sReihe2,
+                                                                sR3,sReihe3,
+                                                                sR4,sReihe4}));
                                             }
                                             else
                                             {
-                                                dVoutSolution = dVref * (1.0 + dR34ges / dR12ges); ;
-                                                string r1rs,r1ss,r2rs,r2ss;
+                                                dVoutSolution = dVref * (1.0 + dR34ges / dR12ges);
+                                                string sReihe1,sReihe2,sReihe3,sReihe4;
                                                 double dAbwSolution = (((dVoutSolution * 100.0) / dVout) - 100.0);
 
 
@@ -493,77 +493,77 @@ namespace PointlessResistance.FormMain
                                                 // the highest output needs R1/R2 at their lower
                                                 // limit. Here dR12ges takes the upper limit and
                                                 // dR34ges the lower limit.
-                                                dR12ges = ((((R1[iOut].Toleranze / 100.0f) + 1.0f) * R1[iOut].Value)
-                                                        * ((R2[iIn1].Toleranze / 100.0f) + 1.0f) * R2[iIn1].Value)
-                                                        / (((R1[iOut].Toleranze / 100.0f) + 1.0f) * R1[iOut].Value
-                                                        + ((R2[iIn1].Toleranze / 100.0f) + 1.0f) * R2[iIn1].Value);
+                                                dR12ges = ((((R1[iR1].Toleranze / 100.0f) + 1.0f) * R1[iR1].Value)
+                                                        * ((R2[iR2].Toleranze / 100.0f) + 1.0f) * R2[iR2].Value)
+                                                        / (((R1[iR1].Toleranze / 100.0f) + 1.0f) * R1[iR1].Value
+                                                        + ((R2[iR2].Toleranze / 100.0f) + 1.0f) * R2[iR2].Value);
 
-                                                dR34ges = ((((-R3[iOut2].Toleranze / 100.0f) + 1.0f) * R3[iOut2].Value)
-                                                        * ((-R4[iIn2].Toleranze / 100.0f) + 1.0f) * R4[iIn2].Value)
-                                                        / (((-R3[iOut2].Toleranze / 100.0f) + 1.0f) * R3[iOut2].Value
-                                                        + ((-R4[iIn2].Toleranze / 100.0f) + 1.0f) * R4[iIn2].Value);
+                                                dR34ges = ((((-R3[iR3].Toleranze / 100.0f) + 1.0f) * R3[iR3].Value)
+                                                        * ((-R4[iR4].Toleranze / 100.0f) + 1.0f) * R4[iR4].Value)
+                                                        / (((-R3[iR3].Toleranze / 100.0f) + 1.0f) * R3[iR3].Value
+                                                        + ((-R4[iR4].Toleranze / 100.0f) + 1.0f) * R4[iR4].Value);
 
-                                                double dVoutSolutionWC = dVref * (1.0 + dR34ges / dR12ges);
+                                                double dVoutWorstMin = dVref * (1.0 + dR34ges / dR12ges);
 
-                                                dR12ges = ((((-R1[iOut].Toleranze / 100.0f) + 1.0f) * R1[iOut].Value)
-                                                        * ((-R2[iIn1].Toleranze / 100.0f) + 1.0f) * R2[iIn1].Value)
-                                                        / (((-R1[iOut].Toleranze / 100.0f) + 1.0f) * R1[iOut].Value
-                                                        + ((-R2[iIn1].Toleranze / 100.0f) + 1.0f) * R2[iIn1].Value);
+                                                dR12ges = ((((-R1[iR1].Toleranze / 100.0f) + 1.0f) * R1[iR1].Value)
+                                                        * ((-R2[iR2].Toleranze / 100.0f) + 1.0f) * R2[iR2].Value)
+                                                        / (((-R1[iR1].Toleranze / 100.0f) + 1.0f) * R1[iR1].Value
+                                                        + ((-R2[iR2].Toleranze / 100.0f) + 1.0f) * R2[iR2].Value);
 
-                                                dR34ges = (((R3[iOut2].Toleranze / 100.0f) + 1.0f) * R3[iOut2].Value)
-                                                        * ((R4[iIn2].Toleranze / 100.0f) + 1.0f) * R4[iIn2].Value
-                                                        / (((R3[iOut2].Toleranze / 100.0f) + 1.0f) * R3[iOut2].Value
-                                                        + ((R4[iIn2].Toleranze / 100.0f) + 1.0f) * R4[iIn2].Value);
+                                                dR34ges = (((R3[iR3].Toleranze / 100.0f) + 1.0f) * R3[iR3].Value)
+                                                        * ((R4[iR4].Toleranze / 100.0f) + 1.0f) * R4[iR4].Value
+                                                        / (((R3[iR3].Toleranze / 100.0f) + 1.0f) * R3[iR3].Value
+                                                        + ((R4[iR4].Toleranze / 100.0f) + 1.0f) * R4[iR4].Value);
 
-                                                double dVoutSolutionWC2 = dVref * (1.0 + dR34ges / dR12ges);
+                                                double dVoutWorstMax = dVref * (1.0 + dR34ges / dR12ges);
 
-                                                string sOut = R1[iOut].sValue;
-                                                if (0 == R1[iOut].Reihe)
+                                                string sR1 = R1[iR1].sValue;
+                                                if (0 == R1[iR1].Reihe)
                                                 {
-                                                    r1rs ="constant";
+                                                    sReihe1 ="constant";
                                                 }
                                                 else
                                                 {
-                                                    r1rs ="E" + R1[iOut].Reihe;
+                                                    sReihe1 ="E" + R1[iR1].Reihe;
                                                 }
-                                                string sIn1 = R2[iIn1].sValue;
-                                                if (0 == R2[iIn1].Reihe)
+                                                string sR2 = R2[iR2].sValue;
+                                                if (0 == R2[iR2].Reihe)
                                                 {
-                                                    r1ss ="constant";
+                                                    sReihe2 ="constant";
                                                 }
                                                 else
                                                 {
-                                                    r1ss ="E" + R2[iIn1].Reihe;
+                                                    sReihe2 ="E" + R2[iR2].Reihe;
                                                 }
 
-                                                string sOut2 = R3[iOut2].sValue;
-                                                if (0 == R3[iOut2].Reihe)
+                                                string sR3 = R3[iR3].sValue;
+                                                if (0 == R3[iR3].Reihe)
                                                 {
-                                                    r2rs ="constant";
+                                                    sReihe3 ="constant";
                                                 }
                                                 else
                                                 {
-                                                    r2rs ="E" + R3[iOut2].Reihe;
+                                                    sReihe3 ="E" + R3[iR3].Reihe;
                                                 }
-                                                string sIn2 = R4[iIn2].sValue;
-                                                if (0 == R4[iIn2].Reihe)
+                                                string sR4 = R4[iR4].sValue;
+                                                if (0 == R4[iR4].Reihe)
                                                 {
-                                                    r2ss ="constant";
+                                                    sReihe4 ="constant";
                                                 }
                                                 else
                                                 {
-                                                    r2ss ="E" + R4[iIn2].Reihe;
+                                                    sReihe4 ="E" + R4[iR4].Reihe;
                                                 }
-                                                // The worst-case values are listed in the opposite
-                                                // order to the fb_to_gnd branch.
+                                                // The worst-case range is shown low ... high, as in
+                                                // the fb_to_gnd branch.
                                                 lsvReturn.Items.Add(new ListViewItem(new String[11] { 
                                                                 dVoutSolution.ToString("f4"),
                                                                 dAbwSolution.ToString("f6"),
-                                                                dVoutSolutionWC.ToString("f4")+" ... "+dVoutSolutionWC2.ToString("f4"),
-                                                                sOut,r1rs,
-                                                                sIn1,r1ss,
-                                                                sOut2,r2rs,
-                                                                sIn2,r2ss}));
+                                                                dVoutWorstMin.ToString("f4")+" ... "+dVoutWorstMax.ToString("f4"),
+                                                                sR1,sReihe1,
+                                                                sR2,sReihe2,
+                                                                sR3,sReihe3,
+                                                                sR4,sReihe4}));
                                             }
                                             // Restores the nominal parallel value. Without this
                                             // the next R3/R4 candidates would be filtered against

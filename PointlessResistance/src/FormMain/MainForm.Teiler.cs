@@ -376,11 +376,9 @@ namespace PointlessResistance.FormMain
                                     return ueberschreibListeAnzeige;
                                 }
 
-                                int prog;
                                 // The search reports only 0..50 %. The completion handler fills
                                 // 50..100 % while copying rows into the visible list.
-                                prog = Convert.ToInt16(100 * Convert.ToDouble(dCounterCalculate) / Convert.ToDouble(iRechneeGesamtMalH) / 2);
-                                worker.ReportProgress(prog);
+                                worker.ReportProgress(Convert.ToInt16(100 * dCounterCalculate / Convert.ToDouble(iRechneeGesamtMalH) / 2));
 
                                 double dUa_ist;
                                 double dUa_worst_min, dUa_worst_max, dUe_worst_max;
@@ -798,11 +796,9 @@ namespace PointlessResistance.FormMain
                         // is set directly instead.
                         if (ueberschreibListeAnzeige.Items.Count > 1)
                         {
-                            int prog;
                             // This maps rows 0..n-1 onto 50..100 %, continuing from the search's
                             // 0..50 % range. For example, row 2 of 5 gives 50 + 200/8 = 75.
-                            prog = 50 + Convert.ToInt16(100 * Convert.ToDouble(iCounter) / Convert.ToDouble(2 * (ueberschreibListeAnzeige.Items.Count - 1)));
-                            tstProgressBar.Value = prog;
+                            tstProgressBar.Value = 50 + Convert.ToInt16(100 * Convert.ToDouble(iCounter) / Convert.ToDouble(2 * (ueberschreibListeAnzeige.Items.Count - 1)));
                         }
                         else
                         {

@@ -226,9 +226,7 @@ namespace PointlessResistance.FormMain
             // the question is asked only once.
             if (Properties.Settings.Default.search_for_updates == -1)
             {
-                string sQuestion = Resource.sSearchForUpdates;
-
-                if (MessageBox.Show(sQuestion, "INFO", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == System.Windows.Forms.DialogResult.Yes)
+                if (MessageBox.Show(Resource.sSearchForUpdates, "INFO", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == System.Windows.Forms.DialogResult.Yes)
                 {
                     Properties.Settings.Default.search_for_updates = 1;
                 }
@@ -268,15 +266,14 @@ namespace PointlessResistance.FormMain
             
                 try
                 {
-                    Assembly assembly = Assembly.GetExecutingAssembly();
-                    Update app = new Update(assembly, Properties.Settings.Default.update_server);
+                    Update updater = new Update(Assembly.GetExecutingAssembly(), Properties.Settings.Default.update_server);
 
                     // The form is restarted only when the update dialog reports true. The return
                     // keeps the rest of the start-up from running on a form that is being
                     // replaced.
-                    if (app.Check())
+                    if (updater.Check())
                     {
-                        if (app.ShowUpdateForm() == true)
+                        if (updater.ShowUpdateForm() == true)
                         {
                             Application.Restart();
                             return;
@@ -342,7 +339,7 @@ namespace PointlessResistance.FormMain
             this.PrintPageSettings();
 
 
-            #endregion Init
+            #endregion BasisControls
 
       
 
@@ -506,7 +503,7 @@ namespace PointlessResistance.FormMain
                 sText += "\r\n";
 
                 // Sub-item 2 is never printed in the regulator and divider tables; the R columns
-                // start at index 3, each followed by its tolerance-band index in brackets.
+                // start at index 3, each followed by its E series in brackets.
                 for (int i = iStartIndex; i < iStopIndex; i++)
                 {
                     if (bSelected)
@@ -514,7 +511,7 @@ namespace PointlessResistance.FormMain
                         sText += ("|" + listView.SelectedItems[i].SubItems[0].Text.PadLeft(9) + " ");
                         sText += ("|" + listView.SelectedItems[i].SubItems[1].Text.PadLeft(15) + " ");
                         sText += ("|" + listView.SelectedItems[i].SubItems[3].Text.PadLeft(7) + " ");
-                        // PadLeft(5) pads the bracketed band text only when it is shorter than
+                        // PadLeft(5) pads the bracketed series text only when it is shorter than
                         // five characters. Longer text widens the row instead of being cut.
                         sText += ("(" + listView.SelectedItems[i].SubItems[4].Text + ")").PadLeft(5);
                         if (this.rbtnR2NichtVerwenden_Schaltregler.Checked == false)
@@ -674,7 +671,7 @@ namespace PointlessResistance.FormMain
                     if (bSelected)
                     {
                         // In the parallel table the R columns are sub-items 2 and 4, each followed
-                        // by its band, while the regulator and divider tables use 3, 5, 7 and 9.
+                        // by its E series, while the regulator and divider tables use 3, 5, 7 and 9.
                         // listView_Click relies on the same indices.
                         sText += ("|" + listView.SelectedItems[i].SubItems[0].Text.PadLeft(13) + " ");
                         sText += ("|" + listView.SelectedItems[i].SubItems[1].Text.PadLeft(15) + " ");
@@ -710,10 +707,9 @@ namespace PointlessResistance.FormMain
         {
             try
             {
-                Assembly assembly = Assembly.GetExecutingAssembly();
-                Update app = new Update(assembly, Properties.Settings.Default.update_server);
+                Update updater = new Update(Assembly.GetExecutingAssembly(), Properties.Settings.Default.update_server);
 
-                if (app.ShowUpdateForm() == true)
+                if (updater.ShowUpdateForm() == true)
                 {
                     Application.Restart();
                     return;
@@ -731,9 +727,7 @@ namespace PointlessResistance.FormMain
         /// </summary>
         private void druckenToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DialogResult res = this.dlgPrint.ShowDialog();
-
-            if (res == DialogResult.OK)
+            if (this.dlgPrint.ShowDialog() == DialogResult.OK)
             {
                 this.pdTabelle.Print();
             }
